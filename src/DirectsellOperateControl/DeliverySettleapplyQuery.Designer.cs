@@ -1,0 +1,356 @@
+namespace DirectsellTradeView.DirectsellOperateControl
+{
+    partial class DeliverySettleapplyQuery
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.dgvSettleApply = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
+            this.pnlFilter = new System.Windows.Forms.Panel();
+            this.pnlFilterOrder = new System.Windows.Forms.Panel();
+            this.tbCommodityName = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.tbDeliveryID = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.deliveryState = new System.Windows.Forms.Label();
+            this.buySellFlag = new System.Windows.Forms.Label();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.lbCommodityName = new System.Windows.Forms.Label();
+            this.labDeliveryID = new System.Windows.Forms.Label();
+            this.tbDeliveryOrderID = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
+            this.lbSplit = new System.Windows.Forms.Label();
+            this.tbBuySellFlag = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.tbDeliveryState = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvSettleApply)).BeginInit();
+            this.pnlFilter.SuspendLayout();
+            this.pnlFilterOrder.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dgvSettleApply
+            // 
+            this.dgvSettleApply.AllowUserToAddRows = false;
+            this.dgvSettleApply.AllowUserToDeleteRows = false;
+            this.dgvSettleApply.AllowUserToOrderColumns = true;
+            this.dgvSettleApply.AllowUserToResizeRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            this.dgvSettleApply.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgvSettleApply.BackgroundColor = System.Drawing.Color.White;
+            this.dgvSettleApply.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dgvSettleApply.ColumnBorderColor = System.Drawing.Color.White;
+            this.dgvSettleApply.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(236, 243, 246);
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgvSettleApply.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.dgvSettleApply.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("宋体", 9.5F);
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgvSettleApply.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dgvSettleApply.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvSettleApply.EnableHeadersVisualStyles = false;
+            this.dgvSettleApply.IsScrollHVisible = true;
+            this.dgvSettleApply.Location = new System.Drawing.Point(12, 40);
+            this.dgvSettleApply.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.dgvSettleApply.MultiSelect = false;
+            this.dgvSettleApply.Name = "dgvSettleApply";
+            this.dgvSettleApply.ReadOnly = true;
+            this.dgvSettleApply.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            this.dgvSettleApply.RowHeadersVisible = false;
+            this.dgvSettleApply.RowHeadersWidth = 23;
+            this.dgvSettleApply.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle4.BackColor = System.Drawing.Color.FromArgb(209, 226, 236);
+            dataGridViewCellStyle4.ForeColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle4.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            this.dgvSettleApply.RowsDefaultCellStyle = dataGridViewCellStyle4;
+            this.dgvSettleApply.RowTemplate.Height = 23;
+            this.dgvSettleApply.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvSettleApply.Size = new System.Drawing.Size(878, 294);
+            this.dgvSettleApply.TabIndex = 33;
+            this.dgvSettleApply.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvSettleApplyDel_CellMouseClick);
+            // 
+            // pnlFilter
+            // 
+            this.pnlFilter.Controls.Add(this.pnlFilterOrder);
+            this.pnlFilter.Controls.Add(this.tbDeliveryOrderID);
+            this.pnlFilter.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlFilter.Location = new System.Drawing.Point(12, 0);
+            this.pnlFilter.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.pnlFilter.Name = "pnlFilter";
+            this.pnlFilter.Size = new System.Drawing.Size(878, 40);
+            this.pnlFilter.TabIndex = 34;
+            // 
+            // pnlFilterOrder
+            // 
+            this.pnlFilterOrder.Controls.Add(this.tbDeliveryState);
+            this.pnlFilterOrder.Controls.Add(this.tbBuySellFlag);
+            this.pnlFilterOrder.Controls.Add(this.tbCommodityName);
+            this.pnlFilterOrder.Controls.Add(this.tbDeliveryID);
+            this.pnlFilterOrder.Controls.Add(this.deliveryState);
+            this.pnlFilterOrder.Controls.Add(this.buySellFlag);
+            this.pnlFilterOrder.Controls.Add(this.btnReset);
+            this.pnlFilterOrder.Controls.Add(this.btnSearch);
+            this.pnlFilterOrder.Controls.Add(this.lbCommodityName);
+            this.pnlFilterOrder.Controls.Add(this.labDeliveryID);
+            this.pnlFilterOrder.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlFilterOrder.Location = new System.Drawing.Point(0, 0);
+            this.pnlFilterOrder.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.pnlFilterOrder.Name = "pnlFilterOrder";
+            this.pnlFilterOrder.Size = new System.Drawing.Size(878, 40);
+            this.pnlFilterOrder.TabIndex = 141;
+            // 
+            // tbCommodityName
+            // 
+            this.tbCommodityName.ArrowColor = System.Drawing.Color.FromArgb(0, 0, 0);
+            this.tbCommodityName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.tbCommodityName.FormattingEnabled = true;
+            this.tbCommodityName.IntegralHeight = false;
+            this.tbCommodityName.IsDefineItemForeColor = false;
+            this.tbCommodityName.ItemBackColor = System.Drawing.Color.DodgerBlue;
+            this.tbCommodityName.ItemForeColor = System.Drawing.Color.White;
+            this.tbCommodityName.Location = new System.Drawing.Point(263, 6);
+            this.tbCommodityName.MouseOverBorderColor = System.Drawing.Color.FromArgb(236, 233, 216);
+            this.tbCommodityName.Name = "tbCommodityName";
+            this.tbCommodityName.PaddingLeft = 3;
+            this.tbCommodityName.PadValue = 0;
+            this.tbCommodityName.Size = new System.Drawing.Size(100, 22);
+            this.tbCommodityName.Style = OwnDrawControl.ControlStyleEnum.Blue;
+            this.tbCommodityName.TabIndex = 145;
+            this.tbCommodityName.TextPadValue = 3;
+            // 
+            // tbDeliveryID
+            // 
+            this.tbDeliveryID.ArrowColor = System.Drawing.Color.FromArgb(0, 0, 0);
+            this.tbDeliveryID.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.tbDeliveryID.FormattingEnabled = true;
+            this.tbDeliveryID.IntegralHeight = false;
+            this.tbDeliveryID.IsDefineItemForeColor = false;
+            this.tbDeliveryID.ItemBackColor = System.Drawing.Color.DodgerBlue;
+            this.tbDeliveryID.ItemForeColor = System.Drawing.Color.White;
+            this.tbDeliveryID.Location = new System.Drawing.Point(86, 6);
+            this.tbDeliveryID.MouseOverBorderColor = System.Drawing.Color.FromArgb(236, 233, 216);
+            this.tbDeliveryID.Name = "tbDeliveryID";
+            this.tbDeliveryID.PaddingLeft = 3;
+            this.tbDeliveryID.PadValue = 0;
+            this.tbDeliveryID.Size = new System.Drawing.Size(100, 22);
+            this.tbDeliveryID.Style = OwnDrawControl.ControlStyleEnum.Blue;
+            this.tbDeliveryID.TabIndex = 144;
+            this.tbDeliveryID.TextPadValue = 3;
+            this.tbDeliveryID.SelectedIndexChanged += new System.EventHandler(this.tbDeliveryID_SelectedIndexChanged);
+            // 
+            // deliveryState
+            // 
+            this.deliveryState.AutoSize = true;
+            this.deliveryState.Location = new System.Drawing.Point(567, 10);
+            this.deliveryState.Name = "deliveryState";
+            this.deliveryState.Size = new System.Drawing.Size(53, 12);
+            this.deliveryState.TabIndex = 142;
+            this.deliveryState.Text = "交收状态";
+            // 
+            // buySellFlag
+            // 
+            this.buySellFlag.AutoSize = true;
+            this.buySellFlag.Location = new System.Drawing.Point(392, 10);
+            this.buySellFlag.Name = "buySellFlag";
+            this.buySellFlag.Size = new System.Drawing.Size(53, 12);
+            this.buySellFlag.TabIndex = 140;
+            this.buySellFlag.Text = "交收方向";
+            // 
+            // btnReset
+            // 
+            this.btnReset.Angle = 0;
+            this.btnReset.BackColor = System.Drawing.SystemColors.AppWorkspace;
+            this.btnReset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.btnReset.BrushColorBottom = System.Drawing.Color.Empty;
+            this.btnReset.BrushColorTop = System.Drawing.Color.Blue;
+            this.btnReset.FilletBackColor = System.Drawing.SystemColors.Control;
+            this.btnReset.FilletRadius = 2;
+            this.btnReset.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.btnReset.FlatAppearance.BorderSize = 0;
+            this.btnReset.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(236, 243, 246);
+            this.btnReset.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(236, 243, 246);
+            this.btnReset.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnReset.ForeColor = System.Drawing.Color.White;
+            this.btnReset.IsSpecialBackColor = false;
+            this.btnReset.Location = new System.Drawing.Point(803, 6);
+            this.btnReset.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnReset.Name = "btnReset";
+            this.btnReset.Size = new System.Drawing.Size(58, 23);
+            this.btnReset.Style = OwnDrawControl.ControlStyleEnum.Blue;
+            this.btnReset.TabIndex = 139;
+            this.btnReset.Text = "重置";
+            this.btnReset.UseVisualStyleBackColor = false;
+            this.btnReset.Click += new System.EventHandler(this.btnQueryReset_Click);
+            // 
+            // btnSearch
+            // 
+            this.btnSearch.Angle = 0;
+            this.btnSearch.BackColor = System.Drawing.SystemColors.AppWorkspace;
+            this.btnSearch.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.btnSearch.BrushColorBottom = System.Drawing.Color.Empty;
+            this.btnSearch.BrushColorTop = System.Drawing.Color.Blue;
+            this.btnSearch.FilletBackColor = System.Drawing.SystemColors.Control;
+            this.btnSearch.FilletRadius = 2;
+            this.btnSearch.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.btnSearch.FlatAppearance.BorderSize = 0;
+            this.btnSearch.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(236, 243, 246);
+            this.btnSearch.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(236, 243, 246);
+            this.btnSearch.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSearch.IsSpecialBackColor = false;
+            this.btnSearch.Location = new System.Drawing.Point(737, 6);
+            this.btnSearch.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(60, 25);
+            this.btnSearch.Style = OwnDrawControl.ControlStyleEnum.Blue;
+            this.btnSearch.TabIndex = 41;
+            this.btnSearch.Text = "查 询";
+            this.btnSearch.UseVisualStyleBackColor = false;
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            // 
+            // lbCommodityName
+            // 
+            this.lbCommodityName.AutoSize = true;
+            this.lbCommodityName.Location = new System.Drawing.Point(204, 11);
+            this.lbCommodityName.Name = "lbCommodityName";
+            this.lbCommodityName.Size = new System.Drawing.Size(53, 12);
+            this.lbCommodityName.TabIndex = 37;
+            this.lbCommodityName.Text = "商品名称";
+            // 
+            // labDeliveryID
+            // 
+            this.labDeliveryID.AutoSize = true;
+            this.labDeliveryID.Location = new System.Drawing.Point(10, 11);
+            this.labDeliveryID.Name = "labDeliveryID";
+            this.labDeliveryID.Size = new System.Drawing.Size(53, 12);
+            this.labDeliveryID.TabIndex = 38;
+            this.labDeliveryID.Text = "商品代码";
+            // 
+            // tbDeliveryOrderID
+            // 
+            this.tbDeliveryOrderID.BorderColor = System.Drawing.SystemColors.ActiveBorder;
+            this.tbDeliveryOrderID.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.tbDeliveryOrderID.DataType = OwnDrawControl.Zenvovel.Control.MyTextBox.DataType.None;
+            this.tbDeliveryOrderID.Location = new System.Drawing.Point(0, 0);
+            this.tbDeliveryOrderID.Multiline = true;
+            this.tbDeliveryOrderID.Name = "tbDeliveryOrderID";
+            this.tbDeliveryOrderID.Size = new System.Drawing.Size(150, 21);
+            this.tbDeliveryOrderID.TabIndex = 142;
+            this.tbDeliveryOrderID.WordWrap = false;
+            // 
+            // lbSplit
+            // 
+            this.lbSplit.Dock = System.Windows.Forms.DockStyle.Left;
+            this.lbSplit.Location = new System.Drawing.Point(0, 0);
+            this.lbSplit.Name = "lbSplit";
+            this.lbSplit.Size = new System.Drawing.Size(12, 334);
+            this.lbSplit.TabIndex = 37;
+            this.lbSplit.Visible = false;
+            // 
+            // tbBuySellFlag
+            // 
+            this.tbBuySellFlag.ArrowColor = System.Drawing.Color.FromArgb(0, 0, 0);
+            this.tbBuySellFlag.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.tbBuySellFlag.FormattingEnabled = true;
+            this.tbBuySellFlag.IntegralHeight = false;
+            this.tbBuySellFlag.IsDefineItemForeColor = false;
+            this.tbBuySellFlag.ItemBackColor = System.Drawing.Color.DodgerBlue;
+            this.tbBuySellFlag.ItemForeColor = System.Drawing.Color.White;
+            this.tbBuySellFlag.Location = new System.Drawing.Point(451, 6);
+            this.tbBuySellFlag.MouseOverBorderColor = System.Drawing.Color.FromArgb(236, 233, 216);
+            this.tbBuySellFlag.Name = "tbBuySellFlag";
+            this.tbBuySellFlag.PaddingLeft = 3;
+            this.tbBuySellFlag.PadValue = 0;
+            this.tbBuySellFlag.Size = new System.Drawing.Size(100, 22);
+            this.tbBuySellFlag.Style = OwnDrawControl.ControlStyleEnum.Blue;
+            this.tbBuySellFlag.TabIndex = 146;
+            this.tbBuySellFlag.TextPadValue = 3;
+            // 
+            // tbDeliveryState
+            // 
+            this.tbDeliveryState.ArrowColor = System.Drawing.Color.FromArgb(0, 0, 0);
+            this.tbDeliveryState.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.tbDeliveryState.FormattingEnabled = true;
+            this.tbDeliveryState.IntegralHeight = false;
+            this.tbDeliveryState.IsDefineItemForeColor = false;
+            this.tbDeliveryState.ItemBackColor = System.Drawing.Color.DodgerBlue;
+            this.tbDeliveryState.ItemForeColor = System.Drawing.Color.White;
+            this.tbDeliveryState.Location = new System.Drawing.Point(626, 6);
+            this.tbDeliveryState.MouseOverBorderColor = System.Drawing.Color.FromArgb(236, 233, 216);
+            this.tbDeliveryState.Name = "tbDeliveryState";
+            this.tbDeliveryState.PaddingLeft = 3;
+            this.tbDeliveryState.PadValue = 0;
+            this.tbDeliveryState.Size = new System.Drawing.Size(100, 22);
+            this.tbDeliveryState.Style = OwnDrawControl.ControlStyleEnum.Blue;
+            this.tbDeliveryState.TabIndex = 147;
+            this.tbDeliveryState.TextPadValue = 3;
+            // 
+            // DeliverySettleapplyQuery
+            // 
+            this.Controls.Add(this.dgvSettleApply);
+            this.Controls.Add(this.pnlFilter);
+            this.Controls.Add(this.lbSplit);
+            this.Margin = new System.Windows.Forms.Padding(3, 6, 3, 6);
+            this.Name = "DeliverySettleapplyQuery";
+            this.Size = new System.Drawing.Size(890, 334);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvSettleApply)).EndInit();
+            this.pnlFilter.ResumeLayout(false);
+            this.pnlFilter.PerformLayout();
+            this.pnlFilterOrder.ResumeLayout(false);
+            this.pnlFilterOrder.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvSettleApply;
+        private System.Windows.Forms.Panel pnlFilter;
+        private System.Windows.Forms.Label lbSplit;
+        private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbDeliveryOrderID;
+        private System.Windows.Forms.Panel pnlFilterOrder;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSearch;
+        private System.Windows.Forms.Label lbCommodityName;
+        private System.Windows.Forms.Label labDeliveryID;
+        private System.Windows.Forms.Label buySellFlag;
+        private System.Windows.Forms.Label deliveryState;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx tbDeliveryID;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx tbCommodityName;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx tbBuySellFlag;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx tbDeliveryState;
+    }
+}
