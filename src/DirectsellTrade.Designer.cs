@@ -54,8 +54,8 @@ namespace DirectsellTradeView
             this.HQRefresh = new System.Windows.Forms.Timer(this.components);
             this.SysTimeRefresh = new System.Windows.Forms.Timer(this.components);
             this.pnlFirmInfo = new System.Windows.Forms.Panel();
-            this.btnSet = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.btnRefresh = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
+            this.btnSet = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnRefresh = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.lbcyykValue = new System.Windows.Forms.Label();
             this.lbcyyk = new System.Windows.Forms.Label();
             this.lbzzjValue = new System.Windows.Forms.Label();
@@ -68,11 +68,11 @@ namespace DirectsellTradeView
             this.lbUserID = new System.Windows.Forms.Label();
             this.firmSumInfoQueryRefresh = new System.Windows.Forms.Timer(this.components);
             this.splitTree = new System.Windows.Forms.SplitContainer();
-            this.tabControl = new OwnDrawControl.Gnnt.Control.MyTabControl.TabControlEx();
+            this.tabControl = new OwnDrawControl.Zenvovel.Control.MyTabControl.TabControlEx();
             this.tabPageTrade = new System.Windows.Forms.TabPage();
-            this.treeView = new OwnDrawControl.Gnnt.Control.MyTreeView.MyTreeView();
+            this.treeView = new OwnDrawControl.Zenvovel.Control.MyTreeView.MyTreeView();
             this.tabPageOperate = new System.Windows.Forms.TabPage();
-            this.trvOperation = new OwnDrawControl.Gnnt.Control.MyTreeView.MyTreeView();
+            this.trvOperation = new OwnDrawControl.Zenvovel.Control.MyTreeView.MyTreeView();
             this.pnlDataQuery = new System.Windows.Forms.Panel();
             this.pnlFirmInfo.SuspendLayout();
             this.splitTree.Panel1.SuspendLayout();
@@ -325,7 +325,7 @@ namespace DirectsellTradeView
             this.tabControl.Size = new System.Drawing.Size(150, 231);
             this.tabControl.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.tabControl.SlopeDis = ((short)(0));
-            this.tabControl.Style = OwnDrawControl.Gnnt.Control.MyTabControl.StyleEnum.Rectangle;
+            this.tabControl.Style = OwnDrawControl.Zenvovel.Control.MyTabControl.StyleEnum.Rectangle;
             this.tabControl.TabHeaderBackColor = System.Drawing.Color.FromArgb(13, 103, 242);
             this.tabControl.TabHeaderForeColor = System.Drawing.Color.Black;
             this.tabControl.TabHeaderSelectedBackColor = System.Drawing.Color.FromArgb(9, 165, 254);
@@ -507,13 +507,13 @@ namespace DirectsellTradeView
         private System.Windows.Forms.Timer HQRefresh;
         private System.Windows.Forms.Timer SysTimeRefresh;
         private System.Windows.Forms.SplitContainer splitTree;
-        private OwnDrawControl.Gnnt.Control.MyTabControl.TabControlEx tabControl;
+        private OwnDrawControl.Zenvovel.Control.MyTabControl.TabControlEx tabControl;
         private System.Windows.Forms.TabPage tabPageTrade;
         private System.Windows.Forms.TabPage tabPageOperate;
-        private OwnDrawControl.Gnnt.Control.MyTreeView.MyTreeView trvOperation;
+        private OwnDrawControl.Zenvovel.Control.MyTreeView.MyTreeView trvOperation;
         private System.Windows.Forms.Panel pnlDataQuery;
         private System.Windows.Forms.Panel pnlFirmInfo;
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnRefresh;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnRefresh;
         private System.Windows.Forms.Label lbzzjValue;
         private System.Windows.Forms.Label lbzzj;
         private System.Windows.Forms.Label lbkqzjValue;
@@ -525,7 +525,7 @@ namespace DirectsellTradeView
         private System.Windows.Forms.Label lbcyykValue;
         private System.Windows.Forms.Label lbcyyk;
         private System.Windows.Forms.Timer firmSumInfoQueryRefresh;
-        private OwnDrawControl.Gnnt.Control.MyTreeView.MyTreeView treeView;
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnSet;
+        private OwnDrawControl.Zenvovel.Control.MyTreeView.MyTreeView treeView;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSet;
     }
 }

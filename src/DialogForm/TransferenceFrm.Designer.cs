@@ -17,9 +17,9 @@ namespace DirectsellTradeView.DialogForm
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TransferenceFrm));
             this.lbPrice = new System.Windows.Forms.Panel();
-            this.btnOK = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.numNum = new OwnDrawControl.Gnnt.Control.MyNumericUpDown.NumericUpDownEx();
-            this.numPrice = new OwnDrawControl.Gnnt.Control.MyNumericUpDown.NumericUpDownEx();
+            this.btnOK = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.numNum = new OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx();
+            this.numPrice = new OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx();
             this.lbNum = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.lbBuySellValue = new System.Windows.Forms.Label();
@@ -209,9 +209,9 @@ namespace DirectsellTradeView.DialogForm
         #endregion
 
         private System.Windows.Forms.Panel lbPrice;
-        public OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnOK;
-        private OwnDrawControl.Gnnt.Control.MyNumericUpDown.NumericUpDownEx numNum;
-        private OwnDrawControl.Gnnt.Control.MyNumericUpDown.NumericUpDownEx numPrice;
+        public OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnOK;
+        private OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx numNum;
+        private OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx numPrice;
         private System.Windows.Forms.Label lbNum;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label lbBuySellValue;

@@ -14,23 +14,23 @@ using System.Threading;
 
 using UtiFile;
 
-using OwnDrawControl.Gnnt.Control.MyNumericUpDown;
+using OwnDrawControl.Zenvovel.Control.MyNumericUpDown;
 
-using OwnDrawControl.Gnnt.Control.MyLabel;
+using OwnDrawControl.Zenvovel.Control.MyLabel;
 
-using OwnDrawControl.Gnnt.Control.MyMessageBox;
+using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 
 
 
-using DirectsellProtocol.Gnnt.VO.DirectsellDataSet;
+using DirectsellProtocol.Zenvovel.VO.DirectsellDataSet;
 
 using DirectsellService.Service.DirectsellTradeService;
 
 using DirectsellService.VO.DirectsellTradeVO;
 
-using DirectsellProtocol.Gnnt.VO.DirectsellRequestVO.DirectsellTradeRequestVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellTradeRequestVO;
 
-using DirectsellProtocol.Gnnt.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
 
 using UtilCommon;
 
@@ -42,15 +42,15 @@ using DirectsellTradeView.Handle;
 
 using DirectsellTradeView.Library;
 
-using DirectsellProtocol.Gnnt.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
 
-using DirectsellProtocol.Gnnt.VO.DirectsellResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO;
 
-using GnntDIYForm;
+using ZenvovelDIYForm;
 
-using DirectsellProtocol.Gnnt.VO;
+using DirectsellProtocol.Zenvovel.VO;
 
-using CommunicateInterface.Gnnt.VO;
+using CommunicateInterface.Zenvovel.VO;
 
 using DirectsellProtocol.Library;
 
@@ -61,7 +61,7 @@ namespace DirectsellTradeView.DialogForm
     /// <remarks>
     /// 转让窗体
     /// </remarks>
-    public partial class TransferenceFrm : GnntDIYForm.MyForm
+    public partial class TransferenceFrm : ZenvovelDIYForm.MyForm
     {
         /// <summary>
         /// 定义交易界面父窗体对象

@@ -33,12 +33,12 @@ namespace DirectsellTradeView.DirectsellOperateControl
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DeliveryMatchQuery));
-            this.dgvDirectsellMatchQuery = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView();
+            this.dgvDirectsellMatchQuery = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
             this.pnlFilter = new System.Windows.Forms.Panel();
-            this.btnReset = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.btnSearch = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.tbCommodityName = new OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox();
-            this.tbDeliveryID = new OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.tbCommodityName = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
+            this.tbDeliveryID = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.lbCommodityName = new System.Windows.Forms.Label();
             this.lbDeliveryID = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDirectsellMatchQuery)).BeginInit();
@@ -171,7 +171,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
             // 
             this.tbCommodityName.BorderColor = System.Drawing.SystemColors.ActiveBorder;
             this.tbCommodityName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbCommodityName.DataType = OwnDrawControl.Gnnt.Control.MyTextBox.DataType.String;
+            this.tbCommodityName.DataType = OwnDrawControl.Zenvovel.Control.MyTextBox.DataType.String;
             this.tbCommodityName.Location = new System.Drawing.Point(288, 8);
             this.tbCommodityName.Name = "tbCommodityName";
             this.tbCommodityName.Size = new System.Drawing.Size(140, 21);
@@ -181,7 +181,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
             // 
             this.tbDeliveryID.BorderColor = System.Drawing.Color.LightGray;
             this.tbDeliveryID.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbDeliveryID.DataType = OwnDrawControl.Gnnt.Control.MyTextBox.DataType.String;
+            this.tbDeliveryID.DataType = OwnDrawControl.Zenvovel.Control.MyTextBox.DataType.String;
             this.tbDeliveryID.Location = new System.Drawing.Point(86, 8);
             this.tbDeliveryID.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.tbDeliveryID.Name = "tbDeliveryID";
@@ -222,13 +222,13 @@ namespace DirectsellTradeView.DirectsellOperateControl
 
         #endregion
 
-        private OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView dgvDirectsellMatchQuery;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvDirectsellMatchQuery;
         private System.Windows.Forms.Panel pnlFilter;
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnSearch;
-        private OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox tbCommodityName;
-        private OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox tbDeliveryID;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnSearch;
+        private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbCommodityName;
+        private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbDeliveryID;
         private System.Windows.Forms.Label lbCommodityName;
         private System.Windows.Forms.Label lbDeliveryID;
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
     }
 }

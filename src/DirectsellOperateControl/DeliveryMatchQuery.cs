@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using DirectsellProtocol;
-using DirectsellProtocol.Gnnt.VO.DirectsellResultCollectionVO.DirectsellDeliveryResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellDeliveryResultCollectionVO;
 using DirectsellService;
 using DirectsellService.Service.DirectsellDeliveryService;
 using DirectsellTradeView.Handle;

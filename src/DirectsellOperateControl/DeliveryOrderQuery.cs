@@ -1,22 +1,22 @@
 using DirectsellService.Service.DirectsellDeliveryService;
 using DirectsellService.VO.DirectsellDeliveryVO;
-using DirectsellProtocol.Gnnt.VO.DirectsellResponseVO.DirectsellDeliveryResponseVO;
-using DirectsellProtocol.Gnnt.VO.DirectsellResultCollectionVO.DirectsellDeliveryResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellDeliveryResponseVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellDeliveryResultCollectionVO;
 using DirectsellService;
-using OwnDrawControl.Gnnt.Control.MyMessageBox;
+using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using SYSCommon.Library;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using OwnDrawControl.Gnnt.Control.MyDataGridColumn;
+using OwnDrawControl.Zenvovel.Control.MyDataGridColumn;
 using DirectsellTradeView.Handle;
 using DirectsellTradeView.Library;
 using DirectsellTradeView.OperateDialogForm;
 using System.Threading;
 using UtilCommon;
-using OwnDrawControl.Gnnt.Control.MyButton;
+using OwnDrawControl.Zenvovel.Control.MyButton;
 using SYSCommon;
 
 namespace DirectsellTradeView.DirectsellOperateControl
@@ -869,16 +869,16 @@ namespace DirectsellTradeView.DirectsellOperateControl
 
         #region 组件设计器生成的代码
 
-        private OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView dgvDeliveryQuery;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvDeliveryQuery;
         private System.ComponentModel.IContainer components;
         private Panel pnlFilter;
         private Label lbSplit;
-        private OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox tbDeliveryOrderID;
+        private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbDeliveryOrderID;
         private Panel pnlFilterOrder;
-        private GnntButton btnReset;
-        private GnntButton btnSearch;
-        private OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox tbCommodityName;
-        private OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox tbDeliveryID;
+        private ZenvovelButton btnReset;
+        private ZenvovelButton btnSearch;
+        private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbCommodityName;
+        private OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox tbDeliveryID;
         private Label lbCommodityName;
         private Label labDeliveryID;
         #endregion
@@ -890,16 +890,16 @@ namespace DirectsellTradeView.DirectsellOperateControl
             DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
             DataGridViewCellStyle dataGridViewCellStyle4 = new DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DeliveryOrderQuery));
-            this.dgvDeliveryQuery = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView();
+            this.dgvDeliveryQuery = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
             this.pnlFilter = new System.Windows.Forms.Panel();
             this.pnlFilterOrder = new System.Windows.Forms.Panel();
-            this.btnReset = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.btnSearch = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.tbCommodityName = new OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox();
-            this.tbDeliveryID = new OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnSearch = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.tbCommodityName = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
+            this.tbDeliveryID = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.lbCommodityName = new System.Windows.Forms.Label();
             this.labDeliveryID = new System.Windows.Forms.Label();
-            this.tbDeliveryOrderID = new OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox();
+            this.tbDeliveryOrderID = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.lbSplit = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDeliveryQuery)).BeginInit();
             this.pnlFilter.SuspendLayout();
@@ -1047,7 +1047,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
             // 
             this.tbCommodityName.BorderColor = System.Drawing.SystemColors.ActiveBorder;
             this.tbCommodityName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbCommodityName.DataType = OwnDrawControl.Gnnt.Control.MyTextBox.DataType.Normal;
+            this.tbCommodityName.DataType = OwnDrawControl.Zenvovel.Control.MyTextBox.DataType.Normal;
             this.tbCommodityName.Location = new System.Drawing.Point(288, 8);
             this.tbCommodityName.Name = "tbCommodityName";
             this.tbCommodityName.Size = new System.Drawing.Size(140, 21);
@@ -1057,7 +1057,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
             // 
             this.tbDeliveryID.BorderColor = System.Drawing.Color.LightGray;
             this.tbDeliveryID.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbDeliveryID.DataType = OwnDrawControl.Gnnt.Control.MyTextBox.DataType.Normal;
+            this.tbDeliveryID.DataType = OwnDrawControl.Zenvovel.Control.MyTextBox.DataType.Normal;
             this.tbDeliveryID.Location = new System.Drawing.Point(86, 8);
             this.tbDeliveryID.Margin = new Padding(3, 4, 3, 4);
             this.tbDeliveryID.Name = "tbDeliveryID";
@@ -1086,7 +1086,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
             // 
             this.tbDeliveryOrderID.BorderColor = System.Drawing.Color.LightGray;
             this.tbDeliveryOrderID.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbDeliveryOrderID.DataType = OwnDrawControl.Gnnt.Control.MyTextBox.DataType.Normal;
+            this.tbDeliveryOrderID.DataType = OwnDrawControl.Zenvovel.Control.MyTextBox.DataType.Normal;
             this.tbDeliveryOrderID.Location = new System.Drawing.Point(64, 9);
             this.tbDeliveryOrderID.Margin = new Padding(3, 4, 3, 4);
             this.tbDeliveryOrderID.Name = "tbDeliveryOrderID";

@@ -1,4 +1,4 @@
-using DirectsellProtocol.Gnnt.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
 using DirectsellTradeView.Handle;
 using DirectsellTradeView.Library;
 using DirectsellService;
@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using UtilCommon;
-using OwnDrawControl.Gnnt.Control.MyDataGridView;
+using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 namespace DirectsellTradeView.DirectsellTradeControl
 {
     /// <summary>
@@ -17,15 +17,15 @@ namespace DirectsellTradeView.DirectsellTradeControl
     public class HoldSum : DataQueryAbstract
     {
         private System.ComponentModel.IContainer components;
-        private OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView dgvHold;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvHold;
         private System.Windows.Forms.ContextMenuStrip cmsHold;
         private System.Windows.Forms.Panel pnlFilter;
         private System.Windows.Forms.Label lbCommodityID;
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnRefresh;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboCommodityID;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnRefresh;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboCommodityID;
         private System.Windows.Forms.Label lbCommodityName;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboCommodityName;
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboCommodityName;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
 
         public HoldSum(DirectsellTrade mainForm)
             :base()
@@ -457,15 +457,15 @@ namespace DirectsellTradeView.DirectsellTradeControl
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HoldSum));
-            this.dgvHold = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView();
+            this.dgvHold = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
             this.cmsHold = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.pnlFilter = new System.Windows.Forms.Panel();
-            this.btnReset = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.lbCommodityID = new System.Windows.Forms.Label();
-            this.cboCommodityID = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
+            this.cboCommodityID = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
             this.lbCommodityName = new System.Windows.Forms.Label();
-            this.cboCommodityName = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
-            this.btnRefresh = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
+            this.cboCommodityName = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.btnRefresh = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             ((System.ComponentModel.ISupportInitialize)(this.dgvHold)).BeginInit();
             this.pnlFilter.SuspendLayout();
             this.SuspendLayout();

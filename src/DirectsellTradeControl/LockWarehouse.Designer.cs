@@ -12,14 +12,14 @@ namespace DirectsellTradeView.DirectsellTradeControl
         /// </summary>
         private System.Windows.Forms.Panel pnlMain;
         internal System.Windows.Forms.Panel pnlOrderInfo;
-        private OwnDrawControl.Gnnt.Control.MyPanel.MyPanel pnlO_L;
+        private OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel pnlO_L;
         private System.Windows.Forms.RadioButton radioL;
         private System.Windows.Forms.RadioButton radioO;
-        public OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnOK;
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnReset;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboCommodityName;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboCommodityID;
-        private OwnDrawControl.Gnnt.Control.MyNumericUpDown.NumericUpDownEx numNum;
+        public OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnOK;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboCommodityName;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboCommodityID;
+        private OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx numNum;
         private System.Windows.Forms.Label lbCommodityID;
         private System.Windows.Forms.Label lbCommodityName;
         private System.Windows.Forms.Label lbNum;
@@ -49,14 +49,14 @@ namespace DirectsellTradeView.DirectsellTradeControl
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LockWarehouse));
             this.pnlMain = new System.Windows.Forms.Panel();
             this.pnlOrderInfo = new System.Windows.Forms.Panel();
-            this.pnlO_L = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
+            this.pnlO_L = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.radioL = new System.Windows.Forms.RadioButton();
             this.radioO = new System.Windows.Forms.RadioButton();
-            this.btnOK = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.btnReset = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.cboCommodityName = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
-            this.cboCommodityID = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
-            this.numNum = new OwnDrawControl.Gnnt.Control.MyNumericUpDown.NumericUpDownEx();
+            this.btnOK = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.cboCommodityName = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.cboCommodityID = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.numNum = new OwnDrawControl.Zenvovel.Control.MyNumericUpDown.NumericUpDownEx();
             this.lbCommodityID = new System.Windows.Forms.Label();
             this.lbCommodityName = new System.Windows.Forms.Label();
             this.lbNum = new System.Windows.Forms.Label();
@@ -152,7 +152,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             this.btnOK.Location = new System.Drawing.Point(90, 192);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(80, 21);
-            this.btnOK.Style = OwnDrawControl.ControlStyleEnum.GnntButton1;
+            this.btnOK.Style = OwnDrawControl.ControlStyleEnum.ZenvovelButton1;
             this.btnOK.TabIndex = 4;
             this.btnOK.Text = "提交";
             this.btnOK.UseVisualStyleBackColor = false;
@@ -176,7 +176,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             this.btnReset.Location = new System.Drawing.Point(7, 192);
             this.btnReset.Name = "btnReset";
             this.btnReset.Size = new System.Drawing.Size(80, 21);
-            this.btnReset.Style = OwnDrawControl.ControlStyleEnum.GnntButton1;
+            this.btnReset.Style = OwnDrawControl.ControlStyleEnum.ZenvovelButton1;
             this.btnReset.TabIndex = 5;
             this.btnReset.Text = "重填";
             this.btnReset.UseVisualStyleBackColor = true;
@@ -196,7 +196,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             this.cboCommodityName.PaddingLeft = 3;
             this.cboCommodityName.PadValue = 0;
             this.cboCommodityName.Size = new System.Drawing.Size(99, 20);
-            this.cboCommodityName.Style = OwnDrawControl.ControlStyleEnum.GnntButton1;
+            this.cboCommodityName.Style = OwnDrawControl.ControlStyleEnum.ZenvovelButton1;
             this.cboCommodityName.TabIndex = 1;
             this.cboCommodityName.TextPadValue = 3;
             this.cboCommodityName.TextChanged += new System.EventHandler(this.cboCommodityName_TextChanged);
@@ -215,7 +215,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             this.cboCommodityID.PaddingLeft = 3;
             this.cboCommodityID.PadValue = 0;
             this.cboCommodityID.Size = new System.Drawing.Size(100, 20);
-            this.cboCommodityID.Style = OwnDrawControl.ControlStyleEnum.GnntButton1;
+            this.cboCommodityID.Style = OwnDrawControl.ControlStyleEnum.ZenvovelButton1;
             this.cboCommodityID.TabIndex = 1;
             this.cboCommodityID.TextPadValue = 3;
             this.cboCommodityID.DropDown += new System.EventHandler(this.cboCommodityID_DropDown);
@@ -234,7 +234,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             0});
             this.numNum.Name = "numNum";
             this.numNum.Size = new System.Drawing.Size(99, 21);
-            this.numNum.Style = OwnDrawControl.ControlStyleEnum.GnntButton1;
+            this.numNum.Style = OwnDrawControl.ControlStyleEnum.ZenvovelButton1;
             this.numNum.TabIndex = 3;
             this.numNum.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numNum_KeyPress);
             // 

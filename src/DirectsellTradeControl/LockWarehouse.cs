@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using SYSCommon.Library;
 using UtilCommon;
-using DirectsellProtocol.Gnnt.VO.DirectsellRequestVO.DirectsellTradeRequestVO;
-using DirectsellProtocol.Gnnt.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellTradeRequestVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
 using DirectsellService;
 using DirectsellTradeView.Handle;
 

@@ -11,14 +11,14 @@ using DirectsellService.VO;
 using DirectsellService.VO.DirectsellTradeVO;
 using DirectsellService.Enum;
 using DirectsellService.Service.DirectsellTradeService;
-using DirectsellProtocol.Gnnt.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
-using DirectsellProtocol.Gnnt.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
 
 using DirectsellTradeView.VO;
 using DirectsellTradeView.Library;
 using DirectsellTradeView.Handle;
 
-using OwnDrawControl.Gnnt.Control;
+using OwnDrawControl.Zenvovel.Control;
 using SYSCommon.Library;
 using UtilCommon;
 
@@ -1064,18 +1064,18 @@ namespace DirectsellTradeView.DirectsellTradeControl
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OrderQuery));
             this.contextMenuStripOrder = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.dgvOrder = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView();
+            this.dgvOrder = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
             this.pnlFilter = new System.Windows.Forms.Panel();
-            this.btnReset = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.btnRevoke = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.btnRefresh = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnRevoke = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnRefresh = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.lbCommodityName = new System.Windows.Forms.Label();
-            this.cboCommodityName = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
-            this.cboState = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
+            this.cboCommodityName = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.cboState = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
             this.lbState = new System.Windows.Forms.Label();
             this.lbBuySell = new System.Windows.Forms.Label();
-            this.cboBuySell = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
-            this.cboCommodityID = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
+            this.cboBuySell = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.cboCommodityID = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
             this.lbCommodityID = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvOrder)).BeginInit();
             this.pnlFilter.SuspendLayout();
@@ -1362,20 +1362,20 @@ namespace DirectsellTradeView.DirectsellTradeControl
 
         #endregion
         private System.ComponentModel.IContainer components = null;
-        private OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView dgvOrder;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvOrder;
         private System.Windows.Forms.Panel pnlFilter;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboState;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboState;
         private Label lbState;
         private Label lbBuySell;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboBuySell;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboCommodityID;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboBuySell;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboCommodityID;
         private Label lbCommodityID;
         private ContextMenuStrip contextMenuStripOrder;
         private Label lbCommodityName;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboCommodityName;
-		private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnRefresh;
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnRevoke; 
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboCommodityName;
+		private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnRefresh;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnRevoke; 
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
 
         #endregion
     }

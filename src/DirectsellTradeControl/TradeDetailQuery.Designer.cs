@@ -34,18 +34,18 @@ namespace DirectsellTradeView.DirectsellTradeControl
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TradeDetailQuery));
-            this.dgvTradeDetail = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView();
+            this.dgvTradeDetail = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
             this.contextMenuStripTradeDetail = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.pnlFilter = new System.Windows.Forms.Panel();
-            this.btnReset = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
+            this.btnReset = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
             this.lbCommodityName = new System.Windows.Forms.Label();
-            this.cboCommodityName = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
-            this.btnRefresh = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.cboBuySell = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
+            this.cboCommodityName = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
+            this.btnRefresh = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.cboBuySell = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
             this.lbBuySell = new System.Windows.Forms.Label();
-            this.cboCommodityID = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
+            this.cboCommodityID = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
             this.lbCommodityID = new System.Windows.Forms.Label();
-            this.cboOL = new OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx();
+            this.cboOL = new OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx();
             this.lbOL = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTradeDetail)).BeginInit();
             this.pnlFilter.SuspendLayout();
@@ -310,18 +310,18 @@ namespace DirectsellTradeView.DirectsellTradeControl
 
         #endregion
 
-        private OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView dgvTradeDetail;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvTradeDetail;
         private System.Windows.Forms.Panel pnlFilter;
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnRefresh;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboBuySell;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnRefresh;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboBuySell;
         private System.Windows.Forms.Label lbBuySell;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboCommodityID;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboCommodityID;
         private System.Windows.Forms.Label lbCommodityID;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripTradeDetail;
         private System.Windows.Forms.Label lbCommodityName;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboCommodityName;
-        private OwnDrawControl.Gnnt.Control.MyButton.GnntButton btnReset;
-        private OwnDrawControl.Gnnt.Control.MyComboBox.ComboBoxEx cboOL;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboCommodityName;
+        private OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton btnReset;
+        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboOL;
         private System.Windows.Forms.Label lbOL;
 
 

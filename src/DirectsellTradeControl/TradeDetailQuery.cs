@@ -1,4 +1,4 @@
-using DirectsellProtocol.Gnnt.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
 using DirectsellTradeView.Handle;
 using DirectsellTradeView.Library;
 using DirectsellTradeView.VO;

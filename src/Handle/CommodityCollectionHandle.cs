@@ -4,7 +4,7 @@ using DirectsellService;
 using DirectsellService.VO;
 using DirectsellService.Enum;
 using SYSCommon;
-using DirectsellProtocol.Gnnt.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
 
 namespace DirectsellTradeView.Handle
 {

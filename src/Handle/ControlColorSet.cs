@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 using SYSCommon.Library;
-using OwnDrawControl.Gnnt.Control.MyComboBox;
-using OwnDrawControl.Gnnt.Control.MyTextBox;
-using OwnDrawControl.Gnnt.Control.MyContextMenuStrip;
-using OwnDrawControl.Gnnt.Control.MyButton;
-using OwnDrawControl.Gnnt.Control.MyNumericUpDown;
-using OwnDrawControl.Gnnt.Control.MyTabControl;
+using OwnDrawControl.Zenvovel.Control.MyComboBox;
+using OwnDrawControl.Zenvovel.Control.MyTextBox;
+using OwnDrawControl.Zenvovel.Control.MyContextMenuStrip;
+using OwnDrawControl.Zenvovel.Control.MyButton;
+using OwnDrawControl.Zenvovel.Control.MyNumericUpDown;
+using OwnDrawControl.Zenvovel.Control.MyTabControl;
 
 namespace DirectsellTradeView.Handle
 {
@@ -15,7 +15,7 @@ namespace DirectsellTradeView.Handle
     /// </summary>
     class ControlColorSet
     {
-        internal static void SetColor(GnntButton button)
+        internal static void SetColor(ZenvovelButton button)
         {
             button.BackColor = SYSCommon.Library.SysColors.ButtonBackColor;
             button.ForeColor = SYSCommon.Library.SysColors.ButtonForeColor;
@@ -117,7 +117,7 @@ namespace DirectsellTradeView.Handle
             button.FlatAppearance.MouseOverBackColor = SYSCommon.Library.SysColors.SureButtonMouseMoveColor;
         }
 
-        internal static void SetSureButtonColor(GnntButton button)
+        internal static void SetSureButtonColor(ZenvovelButton button)
         {
             button.BackColor = SYSCommon.Library.SysColors.SureButtonBackColor;
             button.ForeColor = SYSCommon.Library.SysColors.ButtonForeColor;
@@ -131,7 +131,7 @@ namespace DirectsellTradeView.Handle
             button.FlatAppearance.MouseOverBackColor = SYSCommon.Library.SysColors.CancelButtonMouseMoveColor;
         }
 
-        internal static void SetCancelButtonColor(GnntButton button)
+        internal static void SetCancelButtonColor(ZenvovelButton button)
         {
             button.BackColor = SYSCommon.Library.SysColors.CancelButtonBackColor;
             button.ForeColor = SYSCommon.Library.SysColors.ButtonForeColor;

@@ -1,7 +1,7 @@
 using OwnDrawControl;
-using OwnDrawControl.Gnnt.Control.MyButton;
-using OwnDrawControl.Gnnt.Control.MyPanel;
-using OwnDrawControl.Gnnt.Control.MyTextBox;
+using OwnDrawControl.Zenvovel.Control.MyButton;
+using OwnDrawControl.Zenvovel.Control.MyPanel;
+using OwnDrawControl.Zenvovel.Control.MyTextBox;
 namespace DirectsellTradeView.OperateDialogForm
 {
     partial class DirectsellDelistOrder
@@ -35,12 +35,12 @@ namespace DirectsellTradeView.OperateDialogForm
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DirectsellDelistOrder));
             this.pnlContext = new System.Windows.Forms.Panel();
             this.lbDidingNOValue = new System.Windows.Forms.Label();
-            this.pnlDeliveryNeutral = new OwnDrawControl.Gnnt.Control.MyPanel.MyPanel();
+            this.pnlDeliveryNeutral = new OwnDrawControl.Zenvovel.Control.MyPanel.MyPanel();
             this.radioNeutralDeclare = new System.Windows.Forms.RadioButton();
             this.radioDeliveryDeclare = new System.Windows.Forms.RadioButton();
-            this.btnCancel = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.btnOK = new OwnDrawControl.Gnnt.Control.MyButton.GnntButton();
-            this.tbDidingQuantity = new OwnDrawControl.Gnnt.Control.MyTextBox.MyTextBox();
+            this.btnCancel = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.btnOK = new OwnDrawControl.Zenvovel.Control.MyButton.ZenvovelButton();
+            this.tbDidingQuantity = new OwnDrawControl.Zenvovel.Control.MyTextBox.MyTextBox();
             this.labDidingQuantity = new System.Windows.Forms.Label();
             this.lbDidingNO = new System.Windows.Forms.Label();
             this.pnlContext.SuspendLayout();
@@ -165,7 +165,7 @@ namespace DirectsellTradeView.OperateDialogForm
             // 
             this.tbDidingQuantity.BorderColor = System.Drawing.Color.LightGray;
             this.tbDidingQuantity.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tbDidingQuantity.DataType = OwnDrawControl.Gnnt.Control.MyTextBox.DataType.Number_double;
+            this.tbDidingQuantity.DataType = OwnDrawControl.Zenvovel.Control.MyTextBox.DataType.Number_double;
             this.tbDidingQuantity.Location = new System.Drawing.Point(228, 100);
             this.tbDidingQuantity.Name = "tbDidingQuantity";
             this.tbDidingQuantity.Size = new System.Drawing.Size(98, 21);
@@ -216,8 +216,8 @@ namespace DirectsellTradeView.OperateDialogForm
         private System.Windows.Forms.Label lbDidingNO;
         private MyTextBox tbDidingQuantity;
         private System.Windows.Forms.Label labDidingQuantity;
-        private GnntButton btnCancel;
-        private GnntButton btnOK;
+        private ZenvovelButton btnCancel;
+        private ZenvovelButton btnOK;
         private System.Windows.Forms.Label lbDidingNOValue;
         private MyPanel pnlDeliveryNeutral;
       

@@ -29,7 +29,7 @@ namespace DirectsellTradeView.OperateDialogForm
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             this.pnlContext = new System.Windows.Forms.Panel();
-            this.dgvDirectsellMatchLogQuery = new OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView();
+            this.dgvDirectsellMatchLogQuery = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView();
             this.pnlContext.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDirectsellMatchLogQuery)).BeginInit();
             this.SuspendLayout();
@@ -118,6 +118,6 @@ namespace DirectsellTradeView.OperateDialogForm
         #endregion
 
         private System.Windows.Forms.Panel pnlContext;
-        private OwnDrawControl.Gnnt.Control.MyDataGridView.MyDataGridView dgvDirectsellMatchLogQuery;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvDirectsellMatchLogQuery;
     }
 }

@@ -7,16 +7,16 @@ using System.Windows.Forms;
 using DirectsellService.VO.DirectsellDeliveryVO;
 using DirectsellService.Service.DirectsellDeliveryService;
 using DirectsellService;
-using DirectsellProtocol.Gnnt.VO.DirectsellResultCollectionVO.DirectsellDeliveryResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellDeliveryResultCollectionVO;
 using DirectsellTradeView.Handle;
-using Gnnt.Trade;
+using Zenvovel.Trade;
 using UtilFile.INI;
 using UtilCommon;
 using DirectsellTradeView.VO;
 using DirectsellTradeView.Library;
 using SYSCommon.Library;
-using OwnDrawControl.Gnnt.Control.MyDataGridView;
-using GnntDIYForm;
+using OwnDrawControl.Zenvovel.Control.MyDataGridView;
+using ZenvovelDIYForm;
 
 namespace DirectsellTradeView.OperateDialogForm
 {
