@@ -487,6 +487,7 @@ namespace DirectsellTradeView
         internal UserSet set;
         internal DirectsellTradeView.Handle.QueryDataAbstract queryData;
         private bool isQueryCommodity = true;
+        internal bool isSetOpponentPrice;
 
         internal string curCommodityID = string.Empty;
         internal string curLockCommodityID = string.Empty;

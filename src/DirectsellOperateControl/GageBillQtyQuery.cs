@@ -38,7 +38,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
             // the buttons.
             this.SetColor();
             this.InitColumnInfo("DirectsellGagebillqty.ini", "DirectsellGagebillqty");         
-            Handle.DataGridViewCommon.SetDgvStyle(this.dgvGageBillQtyQuery);
+            DirectsellTradeView.Handle.DataGridViewCommon.SetDgvStyle(this.dgvGageBillQtyQuery);
             this.SetControlStyle();
         }
 

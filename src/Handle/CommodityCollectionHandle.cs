@@ -4,7 +4,7 @@ using DirectsellService;
 using DirectsellService.VO;
 using DirectsellService.Enum;
 using SYSCommon;
-using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
+using DirectsellTradeResultCollectionVO = DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
 
 namespace DirectsellTradeView.Handle
 {

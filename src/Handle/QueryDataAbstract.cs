@@ -88,6 +88,9 @@ namespace DirectsellTradeView.Handle
         public virtual void CommodityQuery()
         { }
 
+        public virtual void DeliveryMatchQuery()
+        { }
+
         /// <summary>
         /// 查询常用商品
         /// </summary>

@@ -55,6 +55,8 @@ namespace DirectsellTradeView.Library
         public static string[] ReceiveDeliveryType;//发票领取方式
         public static string[] MatchStatus;        // 撮合状态
         public static string[] MatchStatusBuy;        // 撮合状态
+        public static string[] IsTransfer;
+        public static string[] ResultStatus;
         
         public static Icon IconLabel;
         public static string SelectAll;

@@ -112,12 +112,12 @@ namespace DirectsellTradeView.OperateDialogForm
             radioB.ForeColor = SYSCommon.Library.SysColors.ForeColor;
             radioS.ForeColor = SYSCommon.Library.SysColors.ForeColor;
 
-            cboCommodityID.SetColor();
-            btnOK.SetSureButtonColor();
-            btnCancel.SetCancelButtonColor();
-            tbNumValue.SetColor();
-            tbDidingQty.SetColor();
-            tbPremValue.SetColor();
+            ControlColorSet.SetColor(cboCommodityID);
+            ControlColorSet.SetSureButtonColor(btnOK);
+            ControlColorSet.SetCancelButtonColor(btnCancel);
+            ControlColorSet.SetColor(tbNumValue);
+            ControlColorSet.SetColor(tbDidingQty);
+            ControlColorSet.SetColor(tbPremValue);
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue.Name = "txtPropID" + count.ToString();
                     labValue.Location = new Point(x + lab.Width + offset, y);
                     labValue.Size = new Size(labWidth, height);
-                    labValue.SetColor();
+                    ControlColorSet.SetColor(labValue);
                     labValue.Text = breedPropResultCollectionVO[count].PropertyID;
                     labValue.ReadOnly = true;
                     ControlList.Add(labValue);
@@ -232,7 +232,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue1.Name = "txtPropName" + count.ToString();
                     labValue1.Location = new Point(x + lab1.Width + offset, y);
                     labValue1.Size = new Size(labWidth, height);
-                    labValue1.SetColor();
+                    ControlColorSet.SetColor(labValue1);
                     labValue1.ReadOnly = true;
                     labValue1.Text = breedPropResultCollectionVO[count].PropertyName;
                     ControlList.Add(labValue1);
@@ -252,7 +252,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue2.Name = "txSortID" + count.ToString();
                     labValue2.Location = new Point(x + lab2.Width + offset, y);
                     labValue2.Size = new Size(labWidth, height);
-                    labValue2.SetColor();
+                    ControlColorSet.SetColor(labValue2);
                     labValue2.Text = breedPropResultCollectionVO[count].SortNO;
                     labValue2.ReadOnly = true;
                     ControlList.Add(labValue2);
@@ -272,7 +272,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue3.Name = "comPropertyValue" + count.ToString();
                     labValue3.Location = new Point(x + lab3.Width + offset, y);
                     labValue3.Size = new Size(labWidth, height);
-                    labValue3.SetColor();
+                    ControlColorSet.SetColor(labValue3);
                     labValue3.DropDownStyle = ComboBoxStyle.DropDownList;
                     if (breedPropResultCollectionVO[count].PropertyValueType == 0)
                     {
@@ -305,7 +305,7 @@ namespace DirectsellTradeView.OperateDialogForm
                         labValue4.Name = "txPropValue" + count.ToString();
                         labValue4.Location = new Point(x + lab4.Width + offset, y);
                         labValue4.Size = new Size(labWidth, height);
-                        labValue4.SetColor();
+                        ControlColorSet.SetColor(labValue4);
                         ControlList.Add(labValue4);
                         pnlProp.Controls.Add(labValue4);
 
@@ -317,7 +317,7 @@ namespace DirectsellTradeView.OperateDialogForm
                         labValue4.Location = new Point(x + lab4.Width + offset, y);
                         labValue4.Size = new Size(labWidth, height);
                         labValue4.DropDownStyle = ComboBoxStyle.DropDownList;
-                        labValue4.SetColor();
+                        ControlColorSet.SetColor(labValue4);
                         foreach (KeyValueVO keyValueVO in breedPropResultCollectionVO[count].KeyValue.KeyValueVOList)
                         {
                             labValue4.Items.Add(keyValueVO.Value);
@@ -342,7 +342,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue5.Name = "txClassifyID" + count.ToString();
                     labValue5.Location = new Point(x + lab5.Width + offset, y);
                     labValue5.Size = new Size(labWidth, height);
-                    labValue5.SetColor();
+                    ControlColorSet.SetColor(labValue5);
                     labValue5.Text = breedPropResultCollectionVO[count].PropertyValueClassifyID;
                     labValue5.ReadOnly = true;
                     ControlList.Add(labValue5);
@@ -363,7 +363,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue6.Location = new Point(x + lab6.Width + offset, y);
                     labValue6.Size = new Size(labWidth, height);
                     labValue6.DropDownStyle = ComboBoxStyle.DropDownList;
-                    labValue6.SetColor();
+                    ControlColorSet.SetColor(labValue6);
                     labValue6.Items.Add("是");
                     labValue6.Items.Add("否");
                    
@@ -422,7 +422,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue.Name = "txtPropID" + count.ToString();
                     labValue.Location = new Point(x + lab.Width + offset, y);
                     labValue.Size = new Size(labWidth, height);
-                    labValue.SetColor();
+                    ControlColorSet.SetColor(labValue);
                     labValue.Text = breedPropResultCollectionVO[count].PropertyID;
                     labValue.ReadOnly = true;
                     labValue.Visible = false;
@@ -442,7 +442,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue1.Name = "txtPropName" + count.ToString();
                     labValue1.Location = new Point(x + lab1.Width + offset, y);
                     labValue1.Size = new Size(labWidth, height);
-                    labValue1.SetColor();
+                    ControlColorSet.SetColor(labValue1);
                     labValue1.ReadOnly = true;
                     labValue1.Text = breedPropResultCollectionVO[count].PropertyName;
                     ControlList.Add(labValue1);
@@ -462,7 +462,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue2.Name = "txSortID" + count.ToString();
                     labValue2.Location = new Point(x + lab2.Width + offset, y);
                     labValue2.Size = new Size(labWidth, height);
-                    labValue2.SetColor();
+                    ControlColorSet.SetColor(labValue2);
                     labValue2.Text = breedPropResultCollectionVO[count].SortNO;
                     labValue2.ReadOnly = true;
                     labValue2.Visible = false;
@@ -483,7 +483,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue3.Name = "comPropertyValue" + count.ToString();
                     labValue3.Location = new Point(x + lab3.Width + offset, y);
                     labValue3.Size = new Size(labWidth, height);
-                    labValue3.SetColor();
+                    ControlColorSet.SetColor(labValue3);
                     labValue3.DropDownStyle = ComboBoxStyle.DropDownList;
                     if (breedPropResultCollectionVO[count].PropertyValueType == 0)
                     {
@@ -524,7 +524,7 @@ namespace DirectsellTradeView.OperateDialogForm
                         labValue4.Name = "txPropValue" + count.ToString();
                         labValue4.Location = new Point(x + lab4.Width + offset, y);
                         labValue4.Size = new Size(labWidth, height);
-                        labValue4.SetColor();
+                        ControlColorSet.SetColor(labValue4);
                         ControlList.Add(labValue4);
                         pnlProp.Controls.Add(labValue4);
                     }
@@ -535,7 +535,7 @@ namespace DirectsellTradeView.OperateDialogForm
                         labValue4.Location = new Point(x + lab4.Width + offset, y);
                         labValue4.Size = new Size(labWidth, height);
                         labValue4.DropDownStyle = ComboBoxStyle.DropDownList;
-                        labValue4.SetColor();
+                        ControlColorSet.SetColor(labValue4);
                         foreach (KeyValueVO keyValueVO in breedPropResultCollectionVO[count].KeyValue.KeyValueVOList)
                         {
                             labValue4.Items.Add(keyValueVO.Value);
@@ -559,7 +559,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue5.Name = "txClassifyID" + count.ToString();
                     labValue5.Location = new Point(x + lab5.Width + offset, y);
                     labValue5.Size = new Size(labWidth, height);
-                    labValue5.SetColor();
+                    ControlColorSet.SetColor(labValue5);
                     labValue5.Text = breedPropResultCollectionVO[count].PropertyValueClassifyID;
                     labValue5.ReadOnly = true;
                     labValue5.Visible = false;
@@ -580,7 +580,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue6.Location = new Point(x + lab6.Width + offset, y);
                     labValue6.Size = new Size(labWidth, height);
                     labValue6.DropDownStyle = ComboBoxStyle.DropDownList;
-                    labValue6.SetColor();
+                    ControlColorSet.SetColor(labValue6);
                     labValue6.Items.Add("是");
                     labValue6.Items.Add("否");
                     // This hidden combo always stays on "是", so on submit every property built

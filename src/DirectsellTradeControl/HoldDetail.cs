@@ -1,0 +1,11 @@
+namespace DirectsellTradeView.DirectsellTradeControl
+{
+    public class HoldDetail : DataQueryAbstract
+    {
+        public HoldDetail(DirectsellTrade mainForm)
+        {
+            mebsTrade = mainForm;
+            Name = "HoldDetail";
+        }
+    }
+}

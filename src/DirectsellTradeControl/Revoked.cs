@@ -1,0 +1,11 @@
+namespace DirectsellTradeView.DirectsellTradeControl
+{
+    public class Revoked : DataQueryAbstract
+    {
+        public Revoked(DirectsellTrade mainForm)
+        {
+            mebsTrade = mainForm;
+            Name = "Revoked";
+        }
+    }
+}
