@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DirectsellProtocol.Zenvovel.Buisness;
-using DirectsellProtocol.Zenvovel.VO.CommunicationVO;
 using DirectsellTradeView.DirectsellTradeControl;
 using UtilCommon.Utilities;
 using UtilLog.Tools;

@@ -22,7 +22,6 @@ using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 
 
 
-using DirectsellProtocol.Zenvovel.VO.DirectsellDataSet;
 
 using DirectsellService.Service.DirectsellTradeService;
 
@@ -52,7 +51,6 @@ using DirectsellProtocol.Zenvovel.VO;
 
 using CommunicateInterface.Zenvovel.VO;
 
-using DirectsellProtocol.Library;
 
 
 

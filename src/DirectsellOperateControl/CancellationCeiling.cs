@@ -7,7 +7,6 @@ namespace DirectsellTradeView.DirectsellOperateControl
     using DirectsellService.Service.DirectsellDeliveryService;
     using DirectsellTradeView.Handle;
     using DirectsellTradeView.Library;
-    using CommunicateInterface.Zenvovel.VO.XmlVO;
     using OwnDrawControl;
     using OwnDrawControl.Zenvovel.Control.MyButton;
     using OwnDrawControl.Zenvovel.Control.MyComboBox;

@@ -14,7 +14,6 @@ using DirectsellProtocol.Zenvovel.VO.DirectsellResultVO.DirectsellDeliveryResult
 using DirectsellTradeView;
 using DirectsellTradeView.Handle;
 using DirectsellTradeView.Library;
-using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SYSCommon;
 using SYSCommon.Library;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;

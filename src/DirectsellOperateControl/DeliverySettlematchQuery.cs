@@ -7,10 +7,7 @@ using System.Windows.Forms;
 
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
-using DirectsellProtocol.Zenvovel.VO.DirectsellRoles.PrivateRoles;
-using DirectsellProtocol.Zenvovel.VO.DirectsellRoles.PublicRoles;
 using DirectsellService.Zenvovel.BLL;
-using DirectsellService.Zenvovel.BLL.DirectsellMember;
 using DirectsellService.VO;
 using DirectsellTradeView.Handle;
 using DirectsellTradeView.Library;
@@ -21,7 +18,6 @@ using DirectsellProtocol.Zenvovel.VO.DirectsellCommandVO.DirectsellDeliveryComma
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellDeliveryResponseVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResultVO.DirectsellDeliveryResultVO;
 using DirectsellService.VO.DirectsellDeliveryVO;
-using DirectsellService.Service.DirectsellMemberService;
 
 namespace DirectsellTradeView.DirectsellOperateControl
 {

@@ -1,4 +1,3 @@
-using Directsell.Json.Bean;
 using DirectsellTradeView.Handle;
 using DirectsellTradeView.Library;
 using DirectsellTradeView.Model;

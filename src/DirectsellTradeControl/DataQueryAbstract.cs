@@ -10,7 +10,6 @@ using DirectsellTradeView.Library;
 using DirectsellTradeView.VO;
 using DirectsellService;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
-using DirectsellProtocol.Zenvovel.VO.DirectsellTradeVO;
 using OwnDrawControl.Zenvovel.Control.MyComboBox;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using UtilCommon;

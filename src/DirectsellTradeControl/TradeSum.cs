@@ -7,9 +7,7 @@ using OwnDrawControl;
 using UtilCommon;
 using UtilLog;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
-using DirectsellService.ControlData.QueryData;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
-using DirectsellProtocol.Zenvovel.VO.DirectsellReqeustCollectionVO.DirectsellTradeReqeustCollectionVO;
 using DirectsellService;
 using OwnDrawControl.Zenvovel.Control.MyButton;
 

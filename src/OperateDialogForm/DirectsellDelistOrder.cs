@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using CommunicateInterface.Zenvovel.VO.XmlVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellDeliveryResponseVO;
 using DirectsellService;
 using DirectsellService.DataCache.MemoryData;
