@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DirectsellTradeView.DirectsellTradeControl;
-using UtilCommon.Utilities;
-using UtilLog.Tools;
 using SYSCommon.Library;
 
 namespace DirectsellTradeView.DialogForm

@@ -12,11 +12,9 @@ using System.Threading;
 
 
 
-using UtiFile;
 
 using OwnDrawControl.Zenvovel.Control.MyNumericUpDown;
 
-using OwnDrawControl.Zenvovel.Control.MyLabel;
 
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 
@@ -49,7 +47,6 @@ using ZenvovelDIYForm;
 
 using DirectsellProtocol.Zenvovel.VO;
 
-using CommunicateInterface.Zenvovel.VO;
 
 
 

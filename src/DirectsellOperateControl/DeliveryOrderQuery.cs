@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using OwnDrawControl.Zenvovel.Control.MyDataGridColumn;
 using DirectsellTradeView.Handle;
 using DirectsellTradeView.Library;
 using DirectsellTradeView.OperateDialogForm;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellDeliveryResultCollectionVO;
-using SYSCommon.Data;
 using DirectsellService;
 
 namespace DirectsellTradeView.DirectsellOperateControl
@@ -51,8 +50,8 @@ namespace DirectsellTradeView.DirectsellOperateControl
             this.ForeColor = SYSCommon.Library.SysColors.ForeColor;
             this.btnReset.ForeColor = SYSCommon.Library.SysColors.ButtonForeColor;
 
-            Handle.ControlColorSet.SetColor(tbCommodityID);
-            Handle.ControlColorSet.SetColor(tbCommodityName);
+            DirectsellTradeView.Handle.ControlColorSet.SetColor(tbCommodityID);
+            DirectsellTradeView.Handle.ControlColorSet.SetColor(tbCommodityName);
 
             this.btnSearch.ForeColor = SYSCommon.Library.SysColors.ButtonForeColor;
             this.btnSearch.BackColor = SYSCommon.Library.SysColors.SelectButtonBackColor;

@@ -1,9 +1,6 @@
 using DirectsellTradeView.Handle;
 using DirectsellTradeView.Library;
-using DirectsellTradeView.Model;
-using OwnDrawControl.Zenvovel.Control.MyLabel;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
-using OwnDrawControl.Zenvovel.Control.MyPicBox;
 using OwnDrawControl.Zenvovel.Control.MyTabControl;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using OwnDrawControl.Zenvovel.Control.MyNotifyIcon;
 using DirectsellTradeView.Handle;
 using DirectsellTradeView.Library;
 using DirectsellTradeView.VO;

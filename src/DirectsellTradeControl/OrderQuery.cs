@@ -18,7 +18,7 @@ using DirectsellTradeView.VO;
 using DirectsellTradeView.Library;
 using DirectsellTradeView.Handle;
 
-using OwnDrawControl.Zenvovel.Control;
+using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using SYSCommon.Library;
 using UtilCommon;
 

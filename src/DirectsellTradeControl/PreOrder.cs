@@ -1,6 +1,5 @@
 using DirectsellService.Service.DirectsellTradeService;
 using DirectsellService.VO.DirectsellTradeVO;
-using DirectsellTradeView.DirectsellTradeWindows;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
 using OwnDrawControl.Zenvovel.Control.MyButton;
 using OwnDrawControl.Zenvovel.Control.MyComboBox;

@@ -1,5 +1,4 @@
 using System;
-using CommunicateInterface.Library;
 using DirectsellService;
 using DirectsellService.VO;
 using DirectsellService.Enum;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Xml;
-using SYSCommon.Library;
+using UtilCommon;
 
 namespace DirectsellTradeView.Library
 {

@@ -188,4 +188,13 @@ namespace DirectsellTradeView.Library
         /// </summary>
         public static short soundSource = 0;
     }
+
+    /// <summary>
+    /// The value of a "show dialog" setting (OrderShowDialog, RevokeShowDialog ...) that shows it.
+    /// </summary>
+    enum IsShowClick
+    {
+        YES = 0,
+        NO = 1
+    }
 }

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellDeliveryResponseVO;
 using DirectsellService;
-using DirectsellService.DataCache.MemoryData;
 using DirectsellService.Service.DirectsellDeliveryService;
 using DirectsellService.VO.DirectsellDeliveryVO;
 using DirectsellTradeView.Handle;

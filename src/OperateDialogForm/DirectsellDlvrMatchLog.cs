@@ -9,7 +9,6 @@ using DirectsellService.Service.DirectsellDeliveryService;
 using DirectsellService;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellDeliveryResultCollectionVO;
 using DirectsellTradeView.Handle;
-using Zenvovel.Trade;
 using UtilFile.INI;
 using UtilCommon;
 using DirectsellTradeView.VO;

@@ -11,7 +11,6 @@ using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTrad
 using DirectsellTradeView.VO;
 using DirectsellService.Service.DirectsellDeliveryService;
 using DirectsellService.VO.DirectsellDeliveryVO;
-using CommunicateHttpXML.Zenvovel;
 using DirectsellTradeView.Handle;
 using UtilCommon;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellDeliveryResultCollectionVO;

@@ -30,6 +30,8 @@ namespace DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.Directsell
         public double MinDeliveryQty { get; set; }
         public double DeferralMinPremValue { get; set; }
         public double DeferralMaxPremValue { get; set; }
+        /// <summary>2: delivered by a delivery declaration.</summary>
+        public short DeliveryMode { get; set; }
     }
 
     public class DirectfirmCommodityResultCollectionVO

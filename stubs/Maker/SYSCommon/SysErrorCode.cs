@@ -1,0 +1,25 @@
+// Stand-in for the maker's host error table (SYSCommon.Library.SysErrorCode): the text for an
+// error code that the server answered with. Texts can be added to Messages; a code without a
+// text is shown as the code itself.
+using System.Collections.Generic;
+
+namespace SYSCommon.Library
+{
+    public static class SysErrorCode
+    {
+        /// <summary>Error code to its text.</summary>
+        public static readonly Dictionary<string, string> Messages = new Dictionary<string, string>();
+
+        public static string GetErrorMessageByErrorCode(string errorCode)
+        {
+            string code = (errorCode ?? string.Empty).Trim();
+            string message;
+            lock (Messages)
+            {
+                if (Messages.TryGetValue(code, out message))
+                    return message;
+            }
+            return "错误码" + code;
+        }
+    }
+}
