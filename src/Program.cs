@@ -2,9 +2,14 @@ using System;
 using System.Windows.Forms;
 using CommunicateHttpXML.Communicate;
 using DirectsellService;
-using SYSCommon.Library;
+using SYSCommon;
 using SYSCommon.VO.ProtocolVO.CommonRequestVO;
+using SYSCommon.VO.ProtocolVO.CommonResponseVO;
+using UtilCommon;
 using UtilLog.Enum;
+using DirectsellTradeView.Properties;
+
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DirectsellTradeView.Tests")]
 
 namespace DirectsellTradeView
 {
@@ -22,15 +27,45 @@ namespace DirectsellTradeView
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            string xmlHttpIp = "http://203.0.113.10:16876/";
-            string xmlTempHttpIp = "http://203.0.113.10:16876/";
+            string message = Logon(Settings.Default.ServerUrl, Settings.Default.UserID, Settings.Default.Password);
+            if (message != null)
+            {
+                MessageBox.Show(message, "登录失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            Application.Run(new DirectsellTrade());
+        }
+
+        /// <summary>
+        /// Logs on to the server and fills the shared memory data; returns null on success, else
+        /// the reason.
+        /// </summary>
+        internal static string Logon(string serverUrl, string userID, string password)
+        {
+            string xmlHttpIp = serverUrl;
+            string xmlTempHttpIp = serverUrl;
             // Both addresses are currently the same server; the second is passed as the temporary
             // endpoint.
             DirectsellMemoryData.GetInstance().DirectsellCommunicate =
                     new HTTPCommunicate(xmlHttpIp, xmlTempHttpIp, ELogIdentify.Vipclient);
             LogonRequestVO cus = new LogonRequestVO(); 
-
-            Application.Run(new DirectsellTrade());
+            cus.UserID = userID;
+            cus.Password = password;
+            LogonResponseVO response = new LogonService().Logon(cus);
+            if (response == null)
+            {
+                return "网络连接超时";
+            }
+            if (response.RetCode <= 0)
+            {
+                return response.RetMessage;
+            }
+            CommonMemoryData.GetInstance().CurUserID = userID;
+            CommonMemoryData.GetInstance().MarketID = response.MarketID;
+            CommonMemoryData.GetInstance().SkinColorURL = EnvironmentUtil.GetFullPath("DirectsellModule/Skin/");
+            DirectsellMemoryData.GetInstance().DirectsellCommunicates["DirectsellTrader"] = DirectsellMemoryData.GetInstance().DirectsellCommunicate;
+            return null;
         }
     }
 

@@ -313,7 +313,7 @@ namespace DirectsellServer
                 return new LogonResponseVO { RetCode = -1, RetMessage = "用户不存在" };
             if (firm.Password != r.Password)
                 return new LogonResponseVO { RetCode = -2, RetMessage = "密码错误" };
-            return new LogonResponseVO { RetCode = 1, RetMessage = "登录成功" };
+            return new LogonResponseVO { RetCode = 1, RetMessage = "登录成功", MarketID = MarketID };
         }
 
         #region funds and holdings

@@ -21,6 +21,8 @@ namespace SYSCommon.VO.ProtocolVO.CommonResponseVO
     {
         public long RetCode { get; set; }
         public string RetMessage { get; set; }
+        /// <summary>The market that the user trades on.</summary>
+        public string MarketID { get; set; }
     }
 }
 
