@@ -5,12 +5,51 @@ using System.Windows.Forms;
 
 namespace OwnDrawControl.Zenvovel.Control.MyButton
 {
+    /// <summary>
+    /// Paints a flat button: its back colour (the mouse-over colour while hovered) and its text
+    /// centred without padding, so that the text shows on buttons of the designers' small heights.
+    /// </summary>
+    internal static class FlatButtonPainter
+    {
+        internal static void Paint(Button button, bool hovered, PaintEventArgs e)
+        {
+            Color back = hovered && !button.FlatAppearance.MouseOverBackColor.IsEmpty ? button.FlatAppearance.MouseOverBackColor : button.BackColor;
+            e.Graphics.Clear(back);
+            if (button.BackgroundImage != null)
+                e.Graphics.DrawImage(button.BackgroundImage, (button.Width - button.BackgroundImage.Width) / 2, (button.Height - button.BackgroundImage.Height) / 2);
+            TextRenderer.DrawText(e.Graphics, button.Text, button.Font, button.ClientRectangle,
+                button.Enabled ? button.ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
+        }
+    }
+
     public class ZenvovelButton : Button
     {
         public ZenvovelButton()
         {
             FlatStyle = FlatStyle.Flat;
             FlatAppearance.BorderSize = 0;
+        }
+
+        private bool hovered;
+
+        protected override void OnMouseEnter(System.EventArgs e)
+        {
+            hovered = true;
+            base.OnMouseEnter(e);
+            Invalidate();
+        }
+
+        protected override void OnMouseLeave(System.EventArgs e)
+        {
+            hovered = false;
+            base.OnMouseLeave(e);
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            FlatButtonPainter.Paint(this, hovered, e);
         }
 
         public int Angle { get; set; }
@@ -28,6 +67,27 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
         {
             FlatStyle = FlatStyle.Flat;
             FlatAppearance.BorderSize = 0;
+        }
+
+        private bool hovered;
+
+        protected override void OnMouseEnter(System.EventArgs e)
+        {
+            hovered = true;
+            base.OnMouseEnter(e);
+            Invalidate();
+        }
+
+        protected override void OnMouseLeave(System.EventArgs e)
+        {
+            hovered = false;
+            base.OnMouseLeave(e);
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            FlatButtonPainter.Paint(this, hovered, e);
         }
     }
 }

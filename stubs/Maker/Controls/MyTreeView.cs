@@ -30,6 +30,22 @@ namespace OwnDrawControl.Zenvovel.Control.MyTreeView
             ScrollVStyle = style;
         }
 
+        /// <summary>Re-measures the nodes in the new font (mono keeps the widths measured before).</summary>
+        protected override void OnFontChanged(System.EventArgs e)
+        {
+            base.OnFontChanged(e);
+            MeasureNodes(Nodes);
+        }
+
+        private void MeasureNodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                node.NodeFont = Font;
+                MeasureNodes(node.Nodes);
+            }
+        }
+
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             ColourNodes(Nodes);
