@@ -6,32 +6,19 @@ using System.Windows.Forms;
 namespace OwnDrawControl.Zenvovel.Control.MyButton
 {
     /// <summary>
-    /// Paints a flat button: its back colour (the mouse-over colour while hovered) and its text
-    /// centred without padding, so that the text shows on buttons of the designers' small heights.
+    /// A flat button that paints its back colour (the mouse-over colour while hovered) and its
+    /// text centred without padding, so that the text shows on buttons of the designers' small
+    /// heights.
     /// </summary>
-    internal static class FlatButtonPainter
+    public class FlatButton : Button
     {
-        internal static void Paint(Button button, bool hovered, PaintEventArgs e)
-        {
-            Color back = hovered && !button.FlatAppearance.MouseOverBackColor.IsEmpty ? button.FlatAppearance.MouseOverBackColor : button.BackColor;
-            e.Graphics.Clear(back);
-            if (button.BackgroundImage != null)
-                e.Graphics.DrawImage(button.BackgroundImage, (button.Width - button.BackgroundImage.Width) / 2, (button.Height - button.BackgroundImage.Height) / 2);
-            TextRenderer.DrawText(e.Graphics, button.Text, button.Font, button.ClientRectangle,
-                button.Enabled ? button.ForeColor : SystemColors.GrayText,
-                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
-        }
-    }
+        private bool hovered;
 
-    public class ZenvovelButton : Button
-    {
-        public ZenvovelButton()
+        public FlatButton()
         {
             FlatStyle = FlatStyle.Flat;
             FlatAppearance.BorderSize = 0;
         }
-
-        private bool hovered;
 
         protected override void OnMouseEnter(System.EventArgs e)
         {
@@ -49,9 +36,17 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            FlatButtonPainter.Paint(this, hovered, e);
+            Color back = hovered && !FlatAppearance.MouseOverBackColor.IsEmpty ? FlatAppearance.MouseOverBackColor : BackColor;
+            e.Graphics.Clear(back);
+            if (BackgroundImage != null)
+                e.Graphics.DrawImage(BackgroundImage, (Width - BackgroundImage.Width) / 2, (Height - BackgroundImage.Height) / 2);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
         }
+    }
 
+    public class ZenvovelButton : FlatButton
+    {
         public int Angle { get; set; }
         public Color BrushColorTop { get; set; }
         public Color BrushColorBottom { get; set; }
@@ -61,33 +56,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
         public ControlStyleEnum Style { get; set; }
     }
 
-    public class MyButtonEx : Button
+    public class MyButtonEx : FlatButton
     {
-        public MyButtonEx()
-        {
-            FlatStyle = FlatStyle.Flat;
-            FlatAppearance.BorderSize = 0;
-        }
-
-        private bool hovered;
-
-        protected override void OnMouseEnter(System.EventArgs e)
-        {
-            hovered = true;
-            base.OnMouseEnter(e);
-            Invalidate();
-        }
-
-        protected override void OnMouseLeave(System.EventArgs e)
-        {
-            hovered = false;
-            base.OnMouseLeave(e);
-            Invalidate();
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            FlatButtonPainter.Paint(this, hovered, e);
-        }
     }
 }
