@@ -530,9 +530,11 @@ namespace DirectsellTradeView
                             window = tabTopMains;
                             break;
                         case "CancellationCeiling":
+                        case "TopRecordQuery":
                             window = new TopRecordQuery(this);
                             break;
                         case "SettleApply":
+                        case "DeliverySettleapplyAddQuery":
                             window = new DeliverySettleapplyQuery(this);
                             break;
                         case "DeliveryBilllistQuery":

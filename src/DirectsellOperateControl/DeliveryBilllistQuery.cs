@@ -316,6 +316,10 @@ namespace DirectsellTradeView.DirectsellOperateControl
             return dt;
         }
 
+        public override void InitFilter()
+        {
+        }
+
         /// <summary>
         /// query data
         /// </summary>

@@ -75,6 +75,10 @@ namespace DirectsellTradeView.DirectsellOperateControl
             this.labDeliveryState.Location = new Point(this.labDeliveryState.Location.X, DirectsellTradeView.Library.FormStyleConfig.CalculateY(this.lbDeliveryID, this.labDeliveryState.Height));
         }
 
+        public override void InitFilter()
+        {
+        }
+
         internal override void DataQuery()
         {
             base.mebsTrade.queryData.DeliveryCommDataQuery();

@@ -373,6 +373,10 @@ namespace DirectsellTradeView.DirectsellOperateControl
         }
         #endregion
 
+        public override void InitFilter()
+        {
+        }
+
         /// <summary>
         ///   查询--tcp
         /// </summary>

@@ -19,8 +19,6 @@ namespace DirectsellTradeView.DirectsellOperateControl
         public DeliverySettleAppAdd()
         {
             Name = "DeliverySettleAppAdd";
-            lbmain = new OwnDrawControl.Zenvovel.Control.MyListBox.MyListBox();
-            lbmain.Visible = false;
         }
 
         public void HandleAfterLoad()

@@ -85,6 +85,10 @@ namespace DirectsellTradeView.DirectsellOperateControl
             this.btnReset.Location = new System.Drawing.Point(this.btnReset.Location.X, Library.FormStyleConfig.CalculateY(this.btnSearch, this.btnReset.Height));
         }
 
+        public override void InitFilter()
+        {
+        }
+
         /// <summary>
         /// 查询数据
         /// </summary>

@@ -188,6 +188,10 @@ namespace DirectsellTradeView.DirectsellOperateControl
             return dtRet;
         }
 
+        public override void InitFilter()
+        {
+        }
+
         /// <summary>
         /// 数据查询
         /// </summary>
