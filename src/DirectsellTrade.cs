@@ -1637,6 +1637,7 @@ namespace DirectsellTradeView
                 case "SellCommodity":
                 case "MarketBuy":
                 case "MarketSell":
+                case "LockWarehouse":
                     // All order-entry nodes are hosted by tabMain, so its ToString() is used as
                     // the page key.
                     return tabMain.ToString();

@@ -84,8 +84,10 @@ namespace DirectsellTradeView.DirectsellTradeControl
             }
 
             //根据标签调整下拉列表尺寸
+            // Measured on a bitmap: CreateGraphics here would create the panel's window before it
+            // has a parent, and mono then keeps that window off screen.
             int labelWidth = Library.FormStyleConfig.CalculateWidth(this.lbCommodityID.Text,
-                this.lbCommodityID.Font, this.CreateGraphics());
+                this.lbCommodityID.Font, Graphics.FromImage(new Bitmap(1, 1)));
             // Each input sits at twice its label's left margin plus the width of the code label.
             // For example, a label at X = 4 with width 53 puts the input at X = 61. All three
             // inputs share the code label's width, so their left edges line up.

@@ -287,8 +287,8 @@ namespace DirectsellServer
             {
                 Result = new OrderBuySellQtyQueryResultVO { RetCode = 1, Quantity = ReferenceQty(user, r) }
             });
-            Register<LockHoldRecordRequestVO>((user, r) => new LockHoldRecordResponseVO { Result = Lock(user, r.CommodityID, r.Quantity) });
-            Register<UnlockHoldRecordRequestVO>((user, r) => new UnlockHoldRecordResponseVO { Result = Lock(user, r.CommodityID, -r.Quantity) });
+            Register<LockHoldRecordRequestVO>((user, r) => new LockHoldRecordResponseVO { Result = Lock(user, r.CommodityID, r.Quantity, false) });
+            Register<UnlockHoldRecordRequestVO>((user, r) => new UnlockHoldRecordResponseVO { Result = Lock(user, r.CommodityID, r.Quantity, true) });
         }
 
         private static TradeResultVO Ok()
@@ -520,13 +520,15 @@ namespace DirectsellServer
             return Math.Max(0, qty / tick * tick);
         }
 
-        /// <summary>Moves quantity (> 0) from both sides' free holding into their locked part, or (&lt; 0) back.</summary>
-        private TradeResultVO Lock(string firmID, string commodityID, long quantity)
+        /// <summary>Moves quantity from both sides' free holding into their locked part, or (unlock) back.</summary>
+        private TradeResultVO Lock(string firmID, string commodityID, long quantity, bool unlock)
         {
             if (commodityID == null || !Commodities.ContainsKey(commodityID))
                 return Fail(-1, "商品代码不存在");
-            if (quantity == 0)
+            if (quantity <= 0)
                 return Fail(-2, "数量不符合要求");
+            if (unlock)
+                quantity = -quantity;
             long locked = LockedQty(firmID, commodityID);
             if (quantity > 0 && (FreeQty(firmID, commodityID, 1) < quantity || FreeQty(firmID, commodityID, 2) < quantity))
                 return Fail(-3, "可锁定的买卖持仓不足");
