@@ -48,6 +48,23 @@ namespace DirectsellTradeView.Tests
         }
 
         [Fact]
+        public void PickingANameFromItsListPicksItsCode()
+        {
+            OpenPanel();
+            LockWarehouse panel = Panel();
+            string code = app.Invoke(() =>
+            {
+                ComboBox name = AppFixture.Field<ComboBox>(panel, "cboCommodityName");
+                name.Focus();
+                name.DroppedDown = true;
+                name.SelectedIndex = name.Items.IndexOf("红木");
+                name.DroppedDown = false;
+                return AppFixture.Field<ComboBox>(panel, "cboCommodityID").Text;
+            });
+            Assert.Equal("A002", code);
+        }
+
+        [Fact]
         public void ZeroQuantityGoesToTheStatusLineWithoutRequest()
         {
             OpenPanel();

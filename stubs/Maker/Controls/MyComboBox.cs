@@ -25,10 +25,13 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
         public int TextPadValue { get; set; }
         public ControlStyleEnum Style { get; set; }
 
+        /// <summary>The list was opened on the typed text (not by its arrow) and no item was picked since.</summary>
+        private bool filtering;
+
         /// <summary>True while the list opened on the typed text is shown.</summary>
         public bool FilterVisible()
         {
-            return DroppedDown;
+            return filtering && DroppedDown;
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -41,10 +44,23 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
                 && FindStringExact(Text) < 0 && FindString(Text) >= 0 && !DroppedDown)
             {
                 int caret = SelectionStart;
+                filtering = true;
                 DroppedDown = true;
                 Select(caret, 0);
             }
             base.OnTextChanged(e);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            filtering = false;
+            base.OnSelectedIndexChanged(e);
+        }
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            filtering = false;
+            base.OnDropDownClosed(e);
         }
     }
 }
