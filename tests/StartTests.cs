@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DirectsellService;
 using DirectsellTradeView;
 using Xunit;
 
@@ -27,15 +26,7 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void WrongPasswordIsRefused()
         {
-            var communicate = DirectsellMemoryData.GetInstance().DirectsellCommunicate;
-            try
-            {
-                Assert.Equal("密码错误", Program.Logon(app.Url, AppFixture.UserID, "wrong"));
-            }
-            finally
-            {
-                DirectsellMemoryData.GetInstance().DirectsellCommunicate = communicate;
-            }
+            Assert.Equal("密码错误", app.RefusedLogonMessage);
         }
     }
 }
