@@ -218,20 +218,20 @@ namespace DirectsellTradeView.DirectsellTradeControl
             }
             else if (price <= 0 || price > Convert.ToDecimal(commodityInfo.SpreadUpLmt) || price < Convert.ToDecimal(commodityInfo.SpreadDownLmt) || price * 100 % ((Decimal)(commodityInfo.MinPriceMove * 100)) != 0)
             {
-                SetStateInfo("价格不符合要求", SysColors.ErrorColor);
                 numPrice.Focus();
+                SetStateInfo("价格不符合要求", SysColors.ErrorColor);
                 result = false;
             }
             else if (((number <= 0)) || (number % commodityInfo.MinQuantityMove != 0))
             {
-                SetStateInfo("数量不符合要求", SysColors.ErrorColor);
                 numNum.Focus();
+                SetStateInfo("数量不符合要求", SysColors.ErrorColor);
                 result = false;
             }
             else if (DirectsellSetInfo.useQtyLimit == 0 && number > DirectsellSetInfo.qtyUpperLimit)
             {
-                SetStateInfo("数量超过了单笔挂单上限", SysColors.ErrorColor);
                 numNum.Focus();
+                SetStateInfo("数量超过了单笔挂单上限", SysColors.ErrorColor);
                 result = false;
             }
 
@@ -883,7 +883,14 @@ namespace DirectsellTradeView.DirectsellTradeControl
         internal void SetTextLatoutWithSelectNode(string nodeName)
         {
             // 设置买卖
-
+            if (nodeName == "SellCommodity")
+            {
+                cboBuySell.SelectedIndex = 1;
+            }
+            else if (nodeName == "BuyCommodity")
+            {
+                cboBuySell.SelectedIndex = 0;
+            }
             cboBuySell_SelectedIndexChanged(null, null);
         }
         /// <summary>

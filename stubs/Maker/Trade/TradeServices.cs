@@ -275,10 +275,20 @@ namespace DirectsellService.Service.DirectsellTradeService
             };
         }
 
-        /// <summary>Passes the OrderResponseVO to callback.</summary>
+        /// <summary>
+        /// Passes the OrderResponseVO to callback; an accepted order first enters the user's orders
+        /// in memory (as the order listener keeps them), which the order pages rebuild from.
+        /// </summary>
         public void OrderByAsync(OrderConditionVO condition, WaitCallback callback)
         {
-            Wire.SendAsync<OrderResponseVO>(ToRequest(condition), callback);
+            Wire.SendAsync<OrderResponseVO>(ToRequest(condition), o =>
+            {
+                OrderResponseVO response = o as OrderResponseVO;
+                if (response != null && response.Result != null && response.Result.RetCode > 0)
+                    new OrderQueryService().QueryOrderAsync(orders => callback(o));
+                else
+                    callback(o);
+            });
         }
     }
 
