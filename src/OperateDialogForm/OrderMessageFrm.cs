@@ -103,6 +103,7 @@ namespace DirectsellTradeView.OperateDialogForm
             // 
             // lbCommodityID
             // 
+            this.lbCommodityID.AutoSize = true;
             this.lbCommodityID.Location = new System.Drawing.Point(40, 16);
             this.lbCommodityID.Name = "lbCommodityID";
             this.lbCommodityID.Size = new System.Drawing.Size(220, 20);
@@ -110,6 +111,7 @@ namespace DirectsellTradeView.OperateDialogForm
             // 
             // lbPrice
             // 
+            this.lbPrice.AutoSize = true;
             this.lbPrice.Location = new System.Drawing.Point(40, 44);
             this.lbPrice.Name = "lbPrice";
             this.lbPrice.Size = new System.Drawing.Size(220, 20);
@@ -117,6 +119,7 @@ namespace DirectsellTradeView.OperateDialogForm
             // 
             // lbQty
             // 
+            this.lbQty.AutoSize = true;
             this.lbQty.Location = new System.Drawing.Point(40, 72);
             this.lbQty.Name = "lbQty";
             this.lbQty.Size = new System.Drawing.Size(220, 20);
@@ -124,6 +127,7 @@ namespace DirectsellTradeView.OperateDialogForm
             // 
             // lbBuySell
             // 
+            this.lbBuySell.AutoSize = true;
             this.lbBuySell.Location = new System.Drawing.Point(40, 100);
             this.lbBuySell.Name = "lbBuySell";
             this.lbBuySell.Size = new System.Drawing.Size(220, 20);
@@ -131,6 +135,7 @@ namespace DirectsellTradeView.OperateDialogForm
             // 
             // lbOrderType
             // 
+            this.lbOrderType.AutoSize = true;
             this.lbOrderType.Location = new System.Drawing.Point(40, 128);
             this.lbOrderType.Name = "lbOrderType";
             this.lbOrderType.Size = new System.Drawing.Size(220, 20);
@@ -138,6 +143,7 @@ namespace DirectsellTradeView.OperateDialogForm
             // 
             // lbMessage
             // 
+            this.lbMessage.AutoSize = true;
             this.lbMessage.Location = new System.Drawing.Point(40, 158);
             this.lbMessage.Name = "lbMessage";
             this.lbMessage.Size = new System.Drawing.Size(220, 20);
@@ -149,7 +155,7 @@ namespace DirectsellTradeView.OperateDialogForm
             this.btnYes.DialogResult = System.Windows.Forms.DialogResult.Yes;
             this.btnYes.Location = new System.Drawing.Point(60, 192);
             this.btnYes.Name = "btnYes";
-            this.btnYes.Size = new System.Drawing.Size(70, 24);
+            this.btnYes.Size = new System.Drawing.Size(76, 30);
             this.btnYes.TabIndex = 6;
             this.btnYes.Text = "确 定";
             this.btnYes.UseVisualStyleBackColor = false;
@@ -159,7 +165,7 @@ namespace DirectsellTradeView.OperateDialogForm
             this.btnNo.DialogResult = System.Windows.Forms.DialogResult.No;
             this.btnNo.Location = new System.Drawing.Point(168, 192);
             this.btnNo.Name = "btnNo";
-            this.btnNo.Size = new System.Drawing.Size(70, 24);
+            this.btnNo.Size = new System.Drawing.Size(76, 30);
             this.btnNo.TabIndex = 7;
             this.btnNo.Text = "取 消";
             this.btnNo.UseVisualStyleBackColor = false;
