@@ -23,19 +23,10 @@ namespace DirectsellTradeView.Tests
         public OrderTests(AppFixture app)
         {
             this.app = app;
-            // The commodity list arrives after the start, through DirectsellTrade.FillCommodityData;
-            // the start's queries fail when a test's logon swaps the communicator meanwhile: the
-            // program's commodity and hold queries are then made again.
-            if (!AppFixture.WaitUntil(() => app.Invoke(() => AppFixture.Field<ComboBox>(Panel, "cboCommodityID").Items.Count > 0), 5000))
-            {
-                app.Invoke(() => app.Form.queryData.CommodityQuery());
-            }
+            // The commodity list and the holdings arrive after the start, through
+            // DirectsellTrade.FillCommodityData and HoldSum.FillData.
             Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => AppFixture.Field<ComboBox>(Panel, "cboCommodityID").Items.Count > 0)), "the order panel has no commodities");
-            if (Rows("HoldSum", "dgvHold").Length == 0)
-            {
-                app.Invoke(() => app.Form.queryData.HoldSumQuery());
-                Assert.True(AppFixture.WaitUntil(() => Rows("HoldSum", "dgvHold").Length > 0), "the hold sum is empty");
-            }
+            Assert.True(AppFixture.WaitUntil(() => Rows("HoldSum", "dgvHold").Length > 0), "the hold sum is empty");
         }
 
         private OrderVertical Panel
@@ -102,9 +93,12 @@ namespace DirectsellTradeView.Tests
             return app.Invoke(() => AppFixture.Field<Label>(panel, "lbInfo").Text);
         }
 
+        /// <summary>The panel's message with what was entered, for a failure's text.</summary>
         private string State()
         {
-            return Info() + app.Invoke(() => "|" + AppFixture.Field<ComboBox>(Panel, "cboCommodityID").Text + "|" + AppFixture.Field<ComboBox>(Panel, "cboCommodityID").SelectedIndex + "|" + AppFixture.Field<ComboBox>(Panel, "cboCommodityName").Text + "|" + AppFixture.Field<ComboBox>(Panel, "cboCommodityName").SelectedIndex + "|" + AppFixture.Field<NumericUpDown>(Panel, "numPrice").Value + "|" + AppFixture.Field<NumericUpDown>(Panel, "numNum").Value);
+            OrderVertical panel = Panel;
+            return app.Invoke(() => string.Join("|", Info(), AppFixture.Field<ComboBox>(panel, "cboCommodityID").Text, AppFixture.Field<ComboBox>(panel, "cboCommodityName").Text,
+                AppFixture.Field<NumericUpDown>(panel, "numPrice").Value, AppFixture.Field<NumericUpDown>(panel, "numNum").Value));
         }
 
         private IList ServerOrders
