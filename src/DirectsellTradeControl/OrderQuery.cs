@@ -503,9 +503,9 @@ namespace DirectsellTradeView.DirectsellTradeControl
             }
             List<OrderResultCollectionVO> outOrderInfoVOList = new List<OrderResultCollectionVO>();
             // When the user data holds no order list, the grid keeps whatever it showed before.
-            if (userDataVO.HtDataInfo.ContainsKey(EUserDataName.OrderInfoList.ToString()))
+            if (userDataVO.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()))
             {
-                outOrderInfoVOList = (List<OrderResultCollectionVO>)userDataVO.HtDataInfo[EUserDataName.OrderInfoList.ToString()];
+                outOrderInfoVOList = (List<OrderResultCollectionVO>)userDataVO.HtDataInfo[EUserDataName.OrderData.ToString()];
                 FillData(outOrderInfoVOList);
             }
         }

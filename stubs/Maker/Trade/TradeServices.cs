@@ -205,7 +205,8 @@ namespace DirectsellService.Service.DirectsellTradeService
 
         /// <summary>
         /// Passes the user's orders to callback and keeps them in the user's memory under the names
-        /// its readers use (OrderData, OrderInfoList, PendingQuery: one list).
+        /// its readers use: OrderData (OrderQuery and the pages built on it; DirectsellTrade updates
+        /// it on trade and revoke messages) and PendingQuery (PendingQuery): one list.
         /// </summary>
         public void QueryOrderAsync(WaitCallback callback)
         {
@@ -216,7 +217,6 @@ namespace DirectsellService.Service.DirectsellTradeService
                 if (orders != null && userData != null)
                 {
                     userData.HtDataInfo[EUserDataName.OrderData.ToString()] = orders;
-                    userData.HtDataInfo[EUserDataName.OrderInfoList.ToString()] = orders;
                     userData.HtDataInfo[EUserDataName.PendingQuery.ToString()] = orders;
                 }
                 callback(orders);

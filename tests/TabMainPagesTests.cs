@@ -1,0 +1,424 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellTradeRequestVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
+using DirectsellService;
+using DirectsellTradeView.DirectsellTradeControl;
+using DirectsellTradeView.Library;
+using OwnDrawControl.Zenvovel.Control.MyMessageBox;
+using Xunit;
+
+namespace DirectsellTradeView.Tests
+{
+    /// <summary>
+    /// The four pages under the order panel (TabMain: HoldSum, TradeSum, OrderQuery, FirmInfo) as
+    /// DirectsellTrade builds them, against the server stand-in; orders of both firms are placed
+    /// straight at the exchange. Revokes use A001 prices that cross no resting order.
+    /// </summary>
+    [Collection("App")]
+    public class TabMainPagesTests
+    {
+        private readonly AppFixture app;
+
+        public TabMainPagesTests(AppFixture app)
+        {
+            this.app = app;
+            // The pages sit under the order panel of the buy node.
+            app.Invoke(() =>
+            {
+                TreeView tree = AppFixture.Field<TreeView>(app.Form, "treeView");
+                TreeNode node = tree.Nodes["BuyCommodity"];
+                AppFixture.Call(app.Form, "treeView_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+            });
+        }
+
+        #region helpers
+        private T Ask<T>(string user, object request) where T : class
+        {
+            int status;
+            string answer = app.Server.Exchange.Handle(user, Wire.Serialize(request), out status);
+            Assert.Equal(200, status);
+            return (T)Wire.Deserialize(answer, typeof(T));
+        }
+
+        private long Place(string user, string commodity, short buySell, double price, long qty)
+        {
+            OrderResponseVO response = Ask<OrderResponseVO>(user, new OrderRequestVO { CommodityID = commodity, BuySell = buySell, OrderTransfer = 1, Price = price, Quantity = qty });
+            Assert.True(response.Result.RetCode > 0, response.Result.RetMessage);
+            return response.Result.RetCode;
+        }
+
+        private List<OrderResultCollectionVO> ServerOrders()
+        {
+            return Ask<OrderQueryResponseVO>(AppFixture.UserID, new OrderQueryRequestVO()).ResultList;
+        }
+
+        private short Status(long orderNo)
+        {
+            return ServerOrders().First(o => o.OrderNo == orderNo).Status;
+        }
+
+        private DataQueryAbstract Page(string name)
+        {
+            return app.Invoke(() => app.Form.dataOrderQueryWindows[name]);
+        }
+
+        /// <summary>Queries the page as a trade report does and waits for its FillData.</summary>
+        private DataGridView Refresh(string name, string grid)
+        {
+            DataQueryAbstract page = Page(name);
+            DataGridView dgv = app.Invoke(() => AppFixture.Field<DataGridView>(page, grid));
+            object before = app.Invoke(() => dgv.DataSource);
+            app.Invoke(() => page.RefreshData(Config.TabpageRefreshTime, true));
+            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => dgv.DataSource != before)), name + " was not filled");
+            return dgv;
+        }
+
+        private DataGridView Orders()
+        {
+            return Refresh("OrderQuery", "dgvOrder");
+        }
+
+        private int RowOf(DataGridView dgv, long orderNo)
+        {
+            return app.Invoke(() =>
+            {
+                foreach (DataGridViewRow row in dgv.Rows)
+                {
+                    if (row.Cells["OrderNo"].Value.ToString() == orderNo.ToString())
+                        return row.Index;
+                }
+                return -1;
+            });
+        }
+
+        private string Cell(DataGridView dgv, int row, string column)
+        {
+            return app.Invoke(() => Convert.ToString(dgv.Rows[row].Cells[column].Value));
+        }
+
+        /// <summary>Runs action on the UI thread without waiting for it (it may open modal boxes).</summary>
+        private void Post(Action action)
+        {
+            app.Form.BeginInvoke(action);
+        }
+
+        /// <summary>Waits for the next message box, answers it and gives its text.</summary>
+        private string Answer(DialogResult result)
+        {
+            MyMessageBox box = null;
+            Assert.True(AppFixture.WaitUntil(() => (box = app.Invoke(() => Application.OpenForms.OfType<MyMessageBox>().FirstOrDefault(f => f.Visible))) != null), "no message box");
+            string text = app.Invoke(() => AppFixture.Field<Label>(box, "lblText").Text);
+            app.Invoke(() => box.DialogResult = result);
+            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => box.IsDisposed || !box.Visible)));
+            return text;
+        }
+
+        /// <summary>A key as the main window takes it (DirectsellTrade.ProcessCmdKey) while the tabs have focus.</summary>
+        private void Key(Keys key)
+        {
+            Post(() =>
+            {
+                AppFixture.Field<Control>(app.Form.dataOrderQueryWindows["BuyCommodity"], "tabControl").Focus();
+                Message msg = Message.Create(app.Form.Handle, 0x100, (IntPtr)(int)key, IntPtr.Zero);
+                AppFixture.Call(app.Form, "ProcessCmdKey", msg, key);
+            });
+        }
+
+        private void TabButton(string button)
+        {
+            Post(() =>
+            {
+                TabMain tabMain = (TabMain)app.Form.dataOrderQueryWindows["BuyCommodity"];
+                AppFixture.Call(tabMain, "BtnRevokeAll_Click", AppFixture.Field<Control>(tabMain, button), EventArgs.Empty);
+            });
+        }
+        #endregion
+
+        #region pages
+        [Fact]
+        public void HoldSumShowsTheHoldingsTheServerHoldsAfterATrade()
+        {
+            Place("1002", "A002", 2, 2700, 1);
+            Place(AppFixture.UserID, "A002", 1, 2700, 1);
+            Key(Keys.A);
+            DataGridView dgv = Refresh("HoldSum", "dgvHold");
+            List<HoldSumResultCollectionVO> held = Ask<HoldSumQueryResponseVO>(AppFixture.UserID, new HoldSumQueryRequestVO()).ResultList;
+            List<string> shown = app.Invoke(() => dgv.Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells["CommodityID"].Value + "|" + r.Cells["BuySellText"].Value + "|" + r.Cells["DirectsellHoldQty"].Value).ToList());
+            foreach (HoldSumResultCollectionVO hold in held)
+                Assert.Contains(hold.CommodityID + "|" + ResourceFields.BuySell[hold.BuySell] + "|" + hold.HoldQty, shown);
+            Assert.Equal(held.Count + 1, shown.Count);
+            Assert.StartsWith(ResourceFields.Totalize + "|", shown.Last());
+            Assert.Equal(0, app.Invoke(() => AppFixture.Field<TabControl>(app.Form.dataOrderQueryWindows["BuyCommodity"], "tabControl").SelectedIndex));
+        }
+
+        [Fact]
+        public void HoldSumDoubleClickHandsTheCommodityToTheOrderPanel()
+        {
+            DataGridView dgv = Refresh("HoldSum", "dgvHold");
+            int row = app.Invoke(() => dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CommodityID"].Value.ToString() == "A002").Index);
+            app.Invoke(() => AppFixture.Call(Page("HoldSum"), "dgvHold_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
+            Assert.Equal("A002", app.Invoke(() => app.Form.curCommodityID));
+        }
+
+        [Fact]
+        public void TradeSumShowsTheTradeSumsTheServerComputed()
+        {
+            Place("1002", "A002", 2, 2700, 2);
+            Place(AppFixture.UserID, "A002", 1, 2700, 2);
+            Key(Keys.E);
+            DataGridView dgv = Refresh("TradeSum", "dgvTrade");
+            List<TradeSumMaxResultCollectionVO> sums = Ask<TradeSumQueryResponseVO>(AppFixture.UserID, new TradeSumMaxQueryRequestVO()).ResultList;
+            Assert.NotEmpty(sums);
+            List<string> shown = app.Invoke(() => dgv.Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells["CommodityID"].Value + "|" + r.Cells["OrderDirection"].Value + "|" + r.Cells["OrderQty"].Value).ToList());
+            foreach (TradeSumMaxResultCollectionVO sum in sums)
+                Assert.Contains(sum.CommodityID + "|" + (sum.OrderDirection == "1" ? "买订立" : "卖订立") + "|" + sum.OrderQty, shown);
+            Assert.Equal(1, app.Invoke(() => AppFixture.Field<TabControl>(app.Form.dataOrderQueryWindows["BuyCommodity"], "tabControl").SelectedIndex));
+        }
+
+        [Fact]
+        public void OrderQueryShowsTheOrdersWithTheirStateTexts()
+        {
+            long resting = Place(AppFixture.UserID, "A001", 1, 91, 3);
+            Key(Keys.R);
+            DataGridView dgv = Orders();
+            int row = RowOf(dgv, resting);
+            Assert.True(row >= 0);
+            Assert.Equal(ResourceFields.OrderStates[0], Cell(dgv, row, "Status"));
+            Assert.Equal("3", Cell(dgv, row, "OrderQuantity"));
+            Assert.Equal("A001", Cell(dgv, row, "CommodityID"));
+            foreach (OrderResultCollectionVO order in ServerOrders().Where(o => o.OrderType != 2))
+                Assert.Equal(ResourceFields.OrderStates[order.Status - 1], Cell(dgv, RowOf(dgv, order.OrderNo), "Status"));
+            Assert.Equal(2, app.Invoke(() => AppFixture.Field<TabControl>(app.Form.dataOrderQueryWindows["BuyCommodity"], "tabControl").SelectedIndex));
+        }
+
+        [Fact]
+        public void FirmInfoShowsTheFundsTheServerComputedAndRefreshesOnRightClick()
+        {
+            Key(Keys.W);
+            Refresh("FirmInfo", "myDgFirmInfo");
+            Place(AppFixture.UserID, "A001", 1, 92, 1);
+            DataQueryAbstract page = Page("FirmInfo");
+            DataGridView dgv = app.Invoke(() => AppFixture.Field<DataGridView>(page, "myDgFirmInfo"));
+            object before = app.Invoke(() => dgv.DataSource);
+            app.Invoke(() => AppFixture.Call(page, "toolStripMenuItemRefresh_Click", null, EventArgs.Empty));
+            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => dgv.DataSource != before)));
+            var funds = Ask<FirmInfoQueryResponseVO>(AppFixture.UserID, new FirmInfoQueryRequestVO()).Result;
+            Dictionary<string, string> shown = app.Invoke(() =>
+            {
+                Dictionary<string, string> values = new Dictionary<string, string>();
+                foreach (DataGridViewRow row in dgv.Rows)
+                {
+                    foreach (string side in new[] { "L", "R", "T" })
+                        values[Convert.ToString(row.Cells["Project" + side].Value)] = Convert.ToString(row.Cells["ProjectVal" + side].Value);
+                }
+                return values;
+            });
+            var text = DirectsellMemoryData.GetInstance().DirectsellResourceManager;
+            Assert.Equal(funds.OrderFrozenFund.ToString(), shown[text.GetString("OrderFrozenFund")]);
+            Assert.Equal(funds.CurRealFund.ToString(), shown[text.GetString("CurRealFund")]);
+            Assert.Equal(funds.InitBalanceFunds.ToString(), shown[text.GetString("InitBalanceFunds")]);
+            Assert.NotEqual("0", funds.OrderFrozenFund.ToString());
+            Assert.Equal(3, app.Invoke(() => AppFixture.Field<TabControl>(app.Form.dataOrderQueryWindows["BuyCommodity"], "tabControl").SelectedIndex));
+        }
+        #endregion
+
+        #region revoke
+        [Fact]
+        public void RevokeTickedRowsWithdrawsThemAfterConfirmation()
+        {
+            long ticked = Place(AppFixture.UserID, "A001", 1, 90.5, 1);
+            long kept = Place(AppFixture.UserID, "A001", 1, 90.5, 1);
+            DataGridView dgv = Orders();
+            app.Invoke(() => dgv.Rows[RowOf(dgv, ticked)].Cells[0].Value = true);
+            Post(() => AppFixture.Call(Page("OrderQuery"), "BtnRevoke_Click", null, EventArgs.Empty));
+            Assert.Contains(ticked.ToString(), Answer(DialogResult.OK));
+            Assert.Equal(ticked + "\r\n撤单申请成功", Answer(DialogResult.OK));
+            Assert.Equal(4, Status(ticked));
+            Assert.Equal(1, Status(kept));
+            dgv = Orders();
+            Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, ticked), "Status"));
+            Assert.Equal(ResourceFields.OrderStates[0], Cell(dgv, RowOf(dgv, kept), "Status"));
+        }
+
+        [Fact]
+        public void CancelledConfirmationSendsNothing()
+        {
+            long order = Place(AppFixture.UserID, "A001", 1, 90.5, 1);
+            DataGridView dgv = Orders();
+            int row = RowOf(dgv, order);
+            Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
+            Answer(DialogResult.Cancel);
+            Assert.Equal(1, Status(order));
+            Assert.Equal(false, app.Invoke(() => dgv.Rows[row].Cells[0].Value));
+        }
+
+        [Fact]
+        public void DoubleClickRevokesThatRowOnly()
+        {
+            long clicked = Place(AppFixture.UserID, "A001", 1, 91.5, 1);
+            long other = Place(AppFixture.UserID, "A001", 1, 91.5, 1);
+            DataGridView dgv = Orders();
+            app.Invoke(() => dgv.Rows[RowOf(dgv, other)].Cells[0].Value = true);
+            int row = RowOf(dgv, clicked);
+            Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
+            Assert.Contains(clicked.ToString(), Answer(DialogResult.OK));
+            Assert.Equal(clicked + "\r\n撤单申请成功", Answer(DialogResult.OK));
+            Assert.Equal(4, Status(clicked));
+            Assert.Equal(1, Status(other));
+            dgv = Orders();
+            Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, clicked), "Status"));
+        }
+
+        [Fact]
+        public void DoubleClickOnARowThatCannotBeRevokedShowsTheCodesMessage()
+        {
+            long order = Place(AppFixture.UserID, "A001", 1, 91.5, 1);
+            Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = order.ToString() });
+            DataGridView dgv = Orders();
+            int row = RowOf(dgv, order);
+            Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
+            Assert.Equal(string.Format("挂单号：{0}不属于可撤挂单", order), Answer(DialogResult.OK));
+        }
+
+        [Fact]
+        public void ARevokeTheServerRefusesIsListedWithItsReason()
+        {
+            long order = Place(AppFixture.UserID, "A001", 1, 91.5, 1);
+            DataGridView dgv = Orders();
+            // withdrawn elsewhere after the list was shown
+            Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = order.ToString() });
+            int row = RowOf(dgv, order);
+            Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
+            Answer(DialogResult.OK);
+            Assert.Equal(order + "撤单失败\r\n失败原因：" + SYSCommon.Library.SysErrorCode.GetErrorMessageByErrorCode("-2") + "\r\n", Answer(DialogResult.OK));
+        }
+
+        [Fact]
+        public void RevokeAllWithdrawsEveryOpenOrder()
+        {
+            long buy = Place(AppFixture.UserID, "A001", 1, 92.5, 1);
+            long sell = Place(AppFixture.UserID, "A001", 2, 108, 1);
+            Orders();
+            Key(Keys.Z);
+            string confirm = Answer(DialogResult.OK);
+            Assert.Contains(buy.ToString(), confirm);
+            Assert.Contains(sell.ToString(), confirm);
+            Assert.EndsWith("撤单申请成功", Answer(DialogResult.OK));
+            Assert.DoesNotContain(ServerOrders(), o => o.Status == 1 || o.Status == 2);
+            DataGridView dgv = Orders();
+            Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, buy), "Status"));
+            Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, sell), "Status"));
+        }
+
+        [Fact]
+        public void RevokeBuysWithdrawsTheOpenBuysOnly()
+        {
+            long buy = Place(AppFixture.UserID, "A001", 1, 93, 1);
+            long sell = Place(AppFixture.UserID, "A001", 2, 108.5, 1);
+            Orders();
+            TabButton("BtnRevokeBuy");
+            Answer(DialogResult.OK);
+            Answer(DialogResult.OK);
+            Assert.Equal(4, Status(buy));
+            Assert.Equal(1, Status(sell));
+            Assert.DoesNotContain(ServerOrders(), o => o.BuySell == 1 && (o.Status == 1 || o.Status == 2));
+        }
+
+        [Fact]
+        public void RevokeSellsWithdrawsTheOpenSellsOnly()
+        {
+            long buy = Place(AppFixture.UserID, "A001", 1, 93.5, 1);
+            long sell = Place(AppFixture.UserID, "A001", 2, 109, 1);
+            Orders();
+            Key(Keys.C);
+            Answer(DialogResult.OK);
+            Answer(DialogResult.OK);
+            Assert.Equal(1, Status(buy));
+            Assert.Equal(4, Status(sell));
+            Assert.DoesNotContain(ServerOrders(), o => o.BuySell == 2 && (o.Status == 1 || o.Status == 2));
+        }
+
+        [Fact]
+        public void RevokeLastWithdrawsTheNewestOpenOrder()
+        {
+            long first = Place(AppFixture.UserID, "A001", 1, 94, 1);
+            long last = Place(AppFixture.UserID, "A001", 1, 94, 1);
+            Orders();
+            Key(Keys.V);
+            Assert.Contains(last.ToString(), Answer(DialogResult.OK));
+            Assert.Equal(last + "\r\n撤单申请成功", Answer(DialogResult.OK));
+            Assert.Equal(1, Status(first));
+            Assert.Equal(4, Status(last));
+        }
+
+        [Fact]
+        public void APartlyTradedOrderCanBeRevoked()
+        {
+            Place("1002", "A001", 2, 95, 1);
+            long part = Place(AppFixture.UserID, "A001", 1, 95, 3);
+            Assert.Equal(2, Status(part));
+            DataGridView dgv = Orders();
+            int row = RowOf(dgv, part);
+            Assert.Equal(ResourceFields.OrderStates[1], Cell(dgv, row, "Status"));
+            Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
+            Answer(DialogResult.OK);
+            Answer(DialogResult.OK);
+            Assert.Equal(5, Status(part));
+            dgv = Orders();
+            Assert.Equal(ResourceFields.OrderStates[4], Cell(dgv, RowOf(dgv, part), "Status"));
+        }
+
+        [Fact]
+        public void ARevokeReportRebuildsTheListFromTheOrderMemory()
+        {
+            long order = Place(AppFixture.UserID, "A001", 1, 94.5, 1);
+            DataGridView dgv = Orders();
+            Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = order.ToString() });
+            object before = app.Invoke(() => dgv.DataSource);
+            // the host's revoke report (message 1040), read from memory without a query
+            app.Invoke(() => AppFixture.Call(app.Form, "HandleRevokeInfo", "|OrderNo," + order + ";Qty,1;Flag,1;Time,2026-01-01 10:00:00|"));
+            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => dgv.DataSource != before)));
+            Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, order), "Status"));
+        }
+        #endregion
+
+        #region grid menu
+        [Fact]
+        public void AColumnHiddenAndSavedStaysHiddenInTheNextPage()
+        {
+            string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DirectsellModule/Config/DirectsellItems/DirectsellOrderQuery.ini");
+            string saved = File.ReadAllText(ini);
+            try
+            {
+                OrderQuery page = (OrderQuery)Page("OrderQuery");
+                ContextMenuStrip menu = app.Invoke(() => AppFixture.Field<ContextMenuStrip>(page, "contextMenuStripOrder"));
+                app.Invoke(() =>
+                {
+                    ToolStripMenuItem show = (ToolStripMenuItem)menu.Items[0];
+                    show.DropDownItems["FrozenFund"].PerformClick();
+                    Assert.False(AppFixture.Field<DataGridView>(page, "dgvOrder").Columns["FrozenFund"].Visible);
+                    menu.Items[1].PerformClick();
+                });
+                bool visible = app.Invoke(() =>
+                {
+                    using (OrderQuery next = new OrderQuery(app.Form))
+                        return AppFixture.Field<DataGridView>(next, "dgvOrder").Columns["FrozenFund"].Visible;
+                });
+                Assert.False(visible);
+                app.Invoke(() => ((ToolStripMenuItem)menu.Items[0]).DropDownItems["FrozenFund"].PerformClick());
+            }
+            finally
+            {
+                File.WriteAllText(ini, saved);
+            }
+        }
+        #endregion
+    }
+}
