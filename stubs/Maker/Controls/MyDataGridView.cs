@@ -21,6 +21,19 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
 
         public Color ColumnBorderColor { get; set; }
 
+        /// <summary>A click on a check box cell takes its new tick at once, as the pages read it from Value.</summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            DataGridViewCheckBoxCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell;
+            IDataGridViewEditingCell editing = cell;
+            if (cell != null && !cell.ReadOnly && editing.EditingCellValueChanged)
+            {
+                cell.Value = editing.EditingCellFormattedValue;
+                editing.EditingCellValueChanged = false;
+            }
+        }
+
         public bool IsScrollHVisible
         {
             get { return isScrollHVisible; }
