@@ -158,6 +158,54 @@ namespace DirectsellTradeView.Tests
         }
 
         [Fact]
+        public void HoldSumCodeFilterShowsThatCommodityOnlyAndATryRefreshQueriesAtOnce()
+        {
+            DataGridView dgv = Refresh("HoldSum", "dgvHold");
+            DataQueryAbstract page = Page("HoldSum");
+            ComboBox code = app.Invoke(() => AppFixture.Field<ComboBox>(page, "cboCommodityID"));
+            ComboBox name = app.Invoke(() => AppFixture.Field<ComboBox>(page, "cboCommodityName"));
+            try
+            {
+                app.Invoke(() => code.SelectedIndex = code.Items.IndexOf("A001"));
+                Assert.Equal("普洱茶", app.Invoke(() => name.Text));
+                List<string> shown = app.Invoke(() => dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["CommodityID"].Value)).ToList());
+                Assert.Equal(new[] { "A001", "A001", ResourceFields.Totalize }, shown);
+                // an order or a lock marks the page for a try query, which runs inside the refresh interval
+                object before = app.Invoke(() => dgv.DataSource);
+                app.Invoke(() => { page.isTryDataQuery = true; page.RefreshData(Config.TabpageRefreshTime, false); });
+                Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => dgv.DataSource != before)));
+                Assert.All(app.Invoke(() => dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["CommodityID"].Value)).ToList()),
+                    id => Assert.Contains(id, new[] { "A001", ResourceFields.Totalize }));
+            }
+            finally
+            {
+                app.Invoke(() => code.SelectedIndex = 0);
+            }
+        }
+
+        [Fact]
+        public void OrderQueryStateFilterShowsThoseOrdersOnly()
+        {
+            long withdrawn = Place(AppFixture.UserID, "A001", 1, 90, 1);
+            long open = Place(AppFixture.UserID, "A001", 1, 90, 1);
+            Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = withdrawn.ToString() });
+            DataGridView dgv = Orders();
+            ComboBox state = app.Invoke(() => AppFixture.Field<ComboBox>(Page("OrderQuery"), "cboState"));
+            try
+            {
+                app.Invoke(() => state.SelectedIndex = 4);
+                Assert.True(RowOf(dgv, withdrawn) >= 0);
+                Assert.Equal(-1, RowOf(dgv, open));
+                Assert.All(app.Invoke(() => dgv.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["CommodityID"].Value) != ResourceFields.Totalize)
+                    .Select(r => Convert.ToString(r.Cells["Status"].Value)).ToList()), s => Assert.Equal(ResourceFields.OrderStates[3], s));
+            }
+            finally
+            {
+                app.Invoke(() => state.SelectedIndex = 0);
+            }
+        }
+
+        [Fact]
         public void HoldSumDoubleClickHandsTheCommodityToTheOrderPanel()
         {
             DataGridView dgv = Refresh("HoldSum", "dgvHold");
