@@ -20,7 +20,7 @@ namespace DirectsellTradeView.Tests
     /// straight at the exchange. Revokes use A001 prices that cross no resting order.
     /// </summary>
     [Collection("App")]
-    public class TabMainPagesTests
+    public class TabMainPagesTests : IDisposable
     {
         private readonly AppFixture app;
 
@@ -34,6 +34,12 @@ namespace DirectsellTradeView.Tests
                 TreeNode node = tree.Nodes["BuyCommodity"];
                 AppFixture.Call(app.Form, "treeView_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
             });
+        }
+
+        /// <summary>Back to the first tab (HoldSum), where the start leaves it for the other tests.</summary>
+        public void Dispose()
+        {
+            app.Invoke(() => AppFixture.Field<TabControl>(app.Form.dataOrderQueryWindows["BuyCommodity"], "tabControl").SelectedIndex = 0);
         }
 
         #region helpers
