@@ -205,6 +205,20 @@ namespace DirectsellTradeView.DirectsellTradeControl
         }
 
         /// <summary>
+        /// 按另一个列配置重建表格列和右键菜单（沿用父页面界面的子页面使用）
+        /// </summary>
+        /// <param name="iniName"></param>
+        /// <param name="iniKey"></param>
+        protected void ChangeColumnInfo(string iniName, string iniKey)
+        {
+            currentDgv.Columns.Clear();
+            currentDgv.ContextMenuStrip.Items.Clear();
+            nodeName = iniKey;
+            InitColumnInfo(iniName, iniKey);
+            InitContextMenuStrip(currentDgv.ContextMenuStrip);
+        }
+
+        /// <summary>
         /// 初始化右键菜单按钮
         /// </summary>
         /// <param name="cms"></param>

@@ -152,7 +152,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             }
         }
 
-        private void SetDataColor(string columnName)
+        protected void SetDataColor(string columnName)
         {
             for (int i = 0; i < dgvHold.Rows.Count; i++)
             {

@@ -1364,7 +1364,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
         private System.ComponentModel.IContainer components = null;
         private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridView dgvOrder;
         private System.Windows.Forms.Panel pnlFilter;
-        private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboState;
+        protected OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboState;
         private Label lbState;
         private Label lbBuySell;
         private OwnDrawControl.Zenvovel.Control.MyComboBox.ComboBoxEx cboBuySell;

@@ -122,6 +122,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             this.dgvUntrade.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvUntrade.Size = new System.Drawing.Size(1197, 184);
             this.dgvUntrade.TabIndex = 2;
+            this.dgvUntrade.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvUntrade_ColumnHeaderMouseClick);
             // 
             // pnlFilter
             // 

@@ -161,7 +161,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
         {
             List<OrderResultCollectionVO> OrderVOInfoList = (List<OrderResultCollectionVO>)o;
 
-            string rowFilter = string.Empty;
+            string rowFilter = "1=1";
 
             #region 过滤条件
             //商品代码过滤

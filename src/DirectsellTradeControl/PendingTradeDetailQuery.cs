@@ -805,6 +805,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             this.cboOL.Style = OwnDrawControl.ControlStyleEnum.Default;
             this.cboOL.TabIndex = 146;
             this.cboOL.TextPadValue = 3;
+            this.cboOL.SelectedIndexChanged += new System.EventHandler(this.cboBuySell_SelectedIndexChanged);
             // 
             // lbOL
             // 

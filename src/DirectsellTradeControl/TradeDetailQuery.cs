@@ -503,9 +503,9 @@ namespace DirectsellTradeView.DirectsellTradeControl
                 return;
             }
             List<TradeDetailResultCollectionVO> tradeDetailInfo = new List<TradeDetailResultCollectionVO>();
-            if (user.HtDataInfo.ContainsKey(DirectsellService.Enum.EUserDataName.TradeDetailInfo.ToString()))
+            if (user.HtDataInfo.ContainsKey(DirectsellService.Enum.EUserDataName.TradeDetailData.ToString()))
             {
-                tradeDetailInfo = (List<TradeDetailResultCollectionVO>)user.HtDataInfo[DirectsellService.Enum.EUserDataName.TradeDetailInfo.ToString()];
+                tradeDetailInfo = (List<TradeDetailResultCollectionVO>)user.HtDataInfo[DirectsellService.Enum.EUserDataName.TradeDetailData.ToString()];
                 // Nothing is filled when the user data holds no trade detail entry, so the grid
                 // keeps its last contents.
                 FillData(tradeDetailInfo);

@@ -633,14 +633,14 @@ namespace DirectsellServer
                     break;
                 long qty = Math.Min(order.VO.BalanceQty, other.VO.BalanceQty);
                 double price = other.VO.OrderPrice;
-                Fill(order, qty, price, other, 1);
-                Fill(other, qty, price, order, 2);
+                Fill(order, qty, price, other);
+                Fill(other, qty, price, order);
                 Commodities[order.VO.CommodityID].LastPrice = price;
             }
         }
 
         /// <summary>One side of a trade: the order's state, its holding (opened or transferred) and its funds.</summary>
-        private void Fill(Order order, long qty, double price, Order other, short orderType)
+        private void Fill(Order order, long qty, double price, Order other)
         {
             OrderResultCollectionVO o = order.VO;
             o.BalanceQty -= qty;
@@ -664,7 +664,7 @@ namespace DirectsellServer
                 });
                 double fee = Amount(o.CommodityID, price, qty) * feeRate;
                 firm.Balance -= fee;
-                AddTrade(order, other, orderType, qty, price, fee, 0, null, now);
+                AddTrade(order, other, qty, price, fee, 0, null, now);
                 return;
             }
             // A transfer closes the holding it names first, then the oldest of the other side.
@@ -683,11 +683,11 @@ namespace DirectsellServer
                 qty -= part;
                 if (lot.Qty == 0)
                     Holds.Remove(lot);
-                AddTrade(order, other, orderType, part, price, fee, pl, lot, now);
+                AddTrade(order, other, part, price, fee, pl, lot, now);
             }
         }
 
-        private void AddTrade(Order order, Order other, short orderType, long qty, double price, double fee, double pl, Hold closed, string now)
+        private void AddTrade(Order order, Order other, long qty, double price, double fee, double pl, Hold closed, string now)
         {
             Trades.Add(new Trade
             {
@@ -710,7 +710,7 @@ namespace DirectsellServer
                     TradeFee = fee,
                     TradeType = 1,
                     PendingUserID = other.FirmID,
-                    OrderType = orderType,
+                    OrderType = order.VO.OrderType,
                     PendingOrderNo = other.VO.OrderNo
                 }
             });

@@ -67,6 +67,6 @@ namespace DirectsellService.Enum
     public enum EUserDataName
     {
         CommData, DeliveryCommData, DeliveryStatus, DirectfirmCommodity, OrderData, OrderInfoList,
-        PendingQuery, StockInfoHQ, TradeDetailData, TradeDetailInfo, TradeRecord
+        PendingQuery, StockInfoHQ, TradeDetailData, TradeRecord
     }
 }

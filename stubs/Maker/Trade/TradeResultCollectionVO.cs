@@ -113,6 +113,7 @@ namespace DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.Directsell
         public string WithdrawTime { get; set; }
         /// <summary>1 new, 2 partly traded, 3 traded, 4 withdrawn, 5 partly traded then withdrawn.</summary>
         public short Status { get; set; }
+        /// <summary>1 an ordinary order (OrderQuery), 2 a pending order (挂单, PendingQuery).</summary>
         public short OrderType { get; set; }
     }
 
@@ -137,7 +138,7 @@ namespace DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.Directsell
         public string TransferTradeDay { get; set; }
         /// <summary>The other firm of the trade.</summary>
         public string PendingUserID { get; set; }
-        /// <summary>1 the firm's own order met a resting one, 2 the firm's resting order was met.</summary>
+        /// <summary>The OrderType of the firm's order that traded: 1 an ordinary order, 2 a pending order.</summary>
         public short OrderType { get; set; }
         public long PendingOrderNo { get; set; }
     }

@@ -134,7 +134,10 @@ namespace DirectsellService.Service.DirectsellTradeService
 
     public class TradeDetailQueryService
     {
-        /// <summary>Passes the latest RecordCount trades to callback and keeps them in the user's memory.</summary>
+        /// <summary>
+        /// Fetches the latest RecordCount trades, merges them into the user's memory and passes the
+        /// user's trades so known (the fetched ones when nobody is logged on) to callback.
+        /// </summary>
         public void QueryTradeAsync(WaitCallback callback, TradeDetailQueryConditionVO condition)
         {
             TradeDetailQueryRequestVO request = new TradeDetailQueryRequestVO { RecordCount = condition == null ? 0 : condition.RecordCount };
@@ -143,14 +146,17 @@ namespace DirectsellService.Service.DirectsellTradeService
                 List<TradeDetailResultCollectionVO> trades = TradeCall.Rows((TradeDetailQueryResponseVO)o);
                 UserDataVO userData = TradeCall.UserData();
                 if (trades != null && userData != null)
+                {
                     HandleTradeInfo(userData, trades);
+                    trades = userData.HtDataInfo[EUserDataName.TradeDetailData.ToString()] as List<TradeDetailResultCollectionVO>;
+                }
                 callback(trades);
             });
         }
 
         /// <summary>
         /// Merges trades (pushed or queried) into the user's trade list, which TradeDetailQuery
-        /// reads under TradeDetailInfo and PendingTradeDetailQuery under TradeRecord.
+        /// reads under TradeDetailData and PendingTradeDetailQuery under TradeRecord.
         /// </summary>
         public void HandleTradeInfo(UserDataVO userData, List<TradeDetailResultCollectionVO> trades)
         {
@@ -158,7 +164,7 @@ namespace DirectsellService.Service.DirectsellTradeService
                 return;
             lock (userData.HtDataInfo.SyncRoot)
             {
-                string key = EUserDataName.TradeDetailInfo.ToString();
+                string key = EUserDataName.TradeDetailData.ToString();
                 List<TradeDetailResultCollectionVO> known = userData.HtDataInfo[key] as List<TradeDetailResultCollectionVO>;
                 List<TradeDetailResultCollectionVO> merged = known == null ? new List<TradeDetailResultCollectionVO>() : new List<TradeDetailResultCollectionVO>(known);
                 foreach (TradeDetailResultCollectionVO trade in trades)
