@@ -1,0 +1,309 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellTradeRequestVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
+using DirectsellService;
+using DirectsellTradeView.DirectsellTradeControl;
+using DirectsellTradeView.Library;
+using Xunit;
+
+namespace DirectsellTradeView.Tests
+{
+    /// <summary>
+    /// The trade tree's query pages as DirectsellTrade registers them, against the server
+    /// stand-in. Once per run the user gets orders in every state on A002 (the counterparty's
+    /// order is placed first, at prices above every other resting order, and the user's order
+    /// takes it), a transfer and a pending order (OrderType 2) that trades. Each page must show
+    /// exactly the user's matching rows as the server has them, and its filter must narrow them.
+    /// </summary>
+    [Collection("App")]
+    public class QueryPagesTests
+    {
+        private const string Other = "1002";
+        private static long traded, part, partWithdrawn, withdrawn, open, transfer, pending;
+        private readonly AppFixture app;
+
+        public QueryPagesTests(AppFixture app)
+        {
+            this.app = app;
+            if (pending == 0)
+                PlaceOrders();
+        }
+
+        #region helpers
+        private T Ask<T>(string user, object request) where T : class
+        {
+            int status;
+            string answer = app.Server.Exchange.Handle(user, Wire.Serialize(request), out status);
+            Assert.Equal(200, status);
+            return (T)Wire.Deserialize(answer, typeof(T));
+        }
+
+        private long Place(string user, short buySell, double price, long qty, short orderTransfer = 1, short orderType = 1)
+        {
+            OrderResponseVO response = Ask<OrderResponseVO>(user, new OrderRequestVO { CommodityID = "A002", BuySell = buySell, OrderTransfer = orderTransfer, Price = price, Quantity = qty, OrderType = orderType });
+            Assert.True(response.Result.RetCode > 0, response.Result.RetMessage);
+            return response.Result.RetCode;
+        }
+
+        private void Withdraw(long orderNo)
+        {
+            Assert.Equal(orderNo + ":0", Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = orderNo.ToString() }).Result.ErrorOrderNO);
+        }
+
+        private void PlaceOrders()
+        {
+            Place(Other, 1, 2745, 3);
+            traded = Place(AppFixture.UserID, 2, 2745, 3);
+            Place(Other, 1, 2744, 2);
+            part = Place(AppFixture.UserID, 2, 2744, 5);
+            Place(Other, 1, 2743, 1);
+            partWithdrawn = Place(AppFixture.UserID, 2, 2743, 3);
+            Withdraw(partWithdrawn);
+            withdrawn = Place(AppFixture.UserID, 2, 2749, 1);
+            Withdraw(withdrawn);
+            open = Place(AppFixture.UserID, 2, 2750, 1);
+            Place(Other, 1, 2742, 1);
+            transfer = Place(AppFixture.UserID, 2, 2742, 1, 2);
+            Place(Other, 2, 2750, 1);
+            pending = Place(AppFixture.UserID, 1, 2750, 4, 1, 2);
+        }
+
+        private List<OrderResultCollectionVO> ServerOrders()
+        {
+            return Ask<OrderQueryResponseVO>(AppFixture.UserID, new OrderQueryRequestVO()).ResultList;
+        }
+
+        private List<TradeDetailResultCollectionVO> ServerTrades()
+        {
+            return Ask<TradeDetailQueryResponseVO>(AppFixture.UserID, new TradeDetailQueryRequestVO()).ResultList;
+        }
+
+        private DataQueryAbstract Page(string name)
+        {
+            return app.Invoke(() => app.Form.dataOrderQueryWindows[name]);
+        }
+
+        private DataGridView Grid(DataQueryAbstract page)
+        {
+            return app.Invoke(() => AppFixture.Field<DataGridView>(page, "currentDgv"));
+        }
+
+        /// <summary>Runs a query of the page (its DataQuery, or another as given) and waits for its FillData.</summary>
+        private DataQueryAbstract Fill(string name, Action<DataQueryAbstract> query = null)
+        {
+            DataQueryAbstract page = Page(name);
+            DataGridView grid = Grid(page);
+            app.Invoke(() =>
+            {
+                grid.DataSource = null;
+                if (query == null)
+                    page.DataQuery();
+                else
+                    query(page);
+            });
+            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => grid.DataSource != null)), name + " was not filled");
+            return page;
+        }
+
+        /// <summary>The page's rows (without the totals row) by their key column.</summary>
+        private Dictionary<string, DataRow> Rows(DataQueryAbstract page, string key)
+        {
+            DataGridView grid = Grid(page);
+            return app.Invoke(() => ((DataView)grid.DataSource).Cast<DataRowView>().Select(v => v.Row)
+                .Where(r => r["CommodityID"].ToString() != ResourceFields.Totalize)
+                .ToDictionary(r => r[key].ToString()));
+        }
+
+        private static void Same(IEnumerable<long> expected, Dictionary<string, DataRow> rows)
+        {
+            Assert.Equal(expected.Select(n => n.ToString()).OrderBy(n => n), rows.Keys.OrderBy(n => n));
+        }
+
+        private void Select(DataQueryAbstract page, string combo, int index)
+        {
+            app.Invoke(() => AppFixture.Field<ComboBox>(page, combo).SelectedIndex = index);
+        }
+        #endregion
+
+        private void OrderPage(string name, short[] states, int stateIndex)
+        {
+            DataQueryAbstract page = Fill(name);
+            List<OrderResultCollectionVO> orders = ServerOrders().Where(o => o.OrderType != 2 && states.Contains(o.Status)).ToList();
+            Dictionary<string, DataRow> rows = Rows(page, "OrderNo");
+            Same(orders.Select(o => o.OrderNo), rows);
+            foreach (OrderResultCollectionVO order in orders)
+                Assert.Equal(ResourceFields.OrderStates[order.Status - 1], rows[order.OrderNo.ToString()]["Status"]);
+            // The state filter lists the page's states only; the chosen one narrows the rows.
+            Assert.Equal(states.Length + 1, app.Invoke(() => AppFixture.Field<ComboBox>(page, "cboState").Items.Count));
+            Select(page, "cboState", stateIndex);
+            try
+            {
+                Same(orders.Where(o => o.Status == states[stateIndex - 1]).Select(o => o.OrderNo), Rows(page, "OrderNo"));
+            }
+            finally
+            {
+                Select(page, "cboState", 0);
+            }
+        }
+
+        [Fact]
+        public void UnTradeOrderQueryShowsTheOpenOrdersAndItsKeysRevoke()
+        {
+            OrderPage("UnTradeOrderQuery", new short[] { 1, 2 }, 2);
+            Assert.Contains(ServerOrders(), o => o.OrderNo == part && o.Status == 2);
+            Assert.Contains(ServerOrders(), o => o.OrderNo == open && o.Status == 1);
+
+            // V on the focused page withdraws its last open order: the one placed now.
+            long last = Place(AppFixture.UserID, 2, 2748, 1);
+            UnTradeOrderQuery page = (UnTradeOrderQuery)Fill("UnTradeOrderQuery");
+            short showDialog = DirectsellSetInfo.revokeShowDialog;
+            DirectsellSetInfo.revokeShowDialog = 1;
+            try
+            {
+                app.Invoke(() =>
+                {
+                    page.BringToFront();
+                    Grid(page).Select();
+                    page.ChangeIndex(Keys.V);
+                });
+                Assert.True(AppFixture.WaitUntil(() => ServerOrders().First(o => o.OrderNo == last).Status == 4), "V did not withdraw the last order");
+            }
+            finally
+            {
+                DirectsellSetInfo.revokeShowDialog = showDialog;
+            }
+            Assert.Equal(1, ServerOrders().First(o => o.OrderNo == open).Status);
+        }
+
+        [Fact]
+        public void TradeOrderQueryShowsTheTradedOrders()
+        {
+            OrderPage("TradeOrderQuery", new short[] { 3 }, 1);
+            Assert.Contains(ServerOrders(), o => o.OrderNo == traded && o.Status == 3);
+            Assert.Contains(ServerOrders(), o => o.OrderNo == transfer && o.Status == 3);
+        }
+
+        [Fact]
+        public void RevokedShowsTheWithdrawnOrders()
+        {
+            OrderPage("Revoked", new short[] { 4, 5 }, 2);
+            Assert.Contains(ServerOrders(), o => o.OrderNo == withdrawn && o.Status == 4);
+            Assert.Contains(ServerOrders(), o => o.OrderNo == partWithdrawn && o.Status == 5);
+        }
+
+        [Fact]
+        public void PendingQueryShowsThePendingOrdersAndFillsUnderAFilter()
+        {
+            DataQueryAbstract page = Page("PendingQuery");
+            List<OrderResultCollectionVO> orders = ServerOrders().Where(o => o.OrderType != 1).ToList();
+            Assert.Contains(orders, o => o.OrderNo == pending);
+            // A filter chosen before the query is applied by FillData itself.
+            Select(page, "cboBuySell", 1);
+            try
+            {
+                Fill("PendingQuery");
+                Same(orders.Where(o => o.BuySell == 1).Select(o => o.OrderNo), Rows(page, "PendingNo"));
+            }
+            finally
+            {
+                Select(page, "cboBuySell", 0);
+            }
+            Dictionary<string, DataRow> rows = Rows(page, "PendingNo");
+            Same(orders.Select(o => o.OrderNo), rows);
+            OrderResultCollectionVO mine = orders.First(o => o.OrderNo == pending);
+            Assert.Equal(mine.OrderPrice, rows[pending.ToString()]["PendingPrice"]);
+            Assert.Equal(mine.OrderQuantity, rows[pending.ToString()]["PendingQuantity"]);
+            Assert.Equal(ResourceFields.OrderStates[mine.Status - 1], rows[pending.ToString()]["Status"]);
+        }
+
+        [Fact]
+        public void HoldDetailShowsEachHoldingFromTheQueryAndTheTryQuery()
+        {
+            List<HoldDetailResultCollectionVO> holds = Ask<HoldDetailQueryResponseVO>(AppFixture.UserID, new HoldDetailQueryRequestVO()).ResultList;
+            DataQueryAbstract page = Fill("HoldDetail");
+            Dictionary<string, DataRow> rows = Rows(page, "DirectsellHoldID");
+            Assert.Equal(holds.Select(h => h.HoldID).OrderBy(h => h), rows.Keys.OrderBy(h => h));
+            foreach (HoldDetailResultCollectionVO hold in holds)
+            {
+                Assert.Equal(hold.HoldQty, rows[hold.HoldID]["DirectsellHoldQty"]);
+                Assert.Equal(hold.HoldPrice, rows[hold.HoldID]["DirectsellHoldPrice"]);
+                Assert.Equal(ResourceFields.BuySell[hold.BuySell], rows[hold.HoldID]["BuySellText"]);
+            }
+            // The lot that the traded sell opened.
+            Assert.Contains(holds, h => h.CommodityID == "A002" && h.BuySell == 2 && h.HoldPrice == 2745 && h.HoldQty == 3);
+
+            int a002 = app.Invoke(() => AppFixture.Field<ComboBox>(page, "cboCommodityID").Items.IndexOf("A002"));
+            Select(page, "cboCommodityID", a002);
+            try
+            {
+                Assert.Equal(holds.Where(h => h.CommodityID == "A002").Select(h => h.HoldID).OrderBy(h => h), Rows(page, "DirectsellHoldID").Keys.OrderBy(h => h));
+            }
+            finally
+            {
+                Select(page, "cboCommodityID", 0);
+            }
+
+            Fill("HoldDetail", p => p.TryDataQuery());
+            Assert.Equal(holds.Count, Rows(page, "DirectsellHoldID").Count);
+        }
+
+        [Fact]
+        public void TradeDetailQueryShowsTheOrdersTradesFromTheQueryAndFromMemory()
+        {
+            List<TradeDetailResultCollectionVO> trades = ServerTrades().Where(t => t.OrderType != 2).ToList();
+            DataQueryAbstract page = Fill("TradeDetailQuery");
+            Dictionary<string, DataRow> rows = Rows(page, "TradeNo");
+            Same(trades.Select(t => t.TradeNo), rows);
+            TradeDetailResultCollectionVO closing = trades.First(t => t.OrderNo == transfer);
+            Assert.Equal(closing.TransferPL, rows[closing.TradeNo.ToString()]["TransferPL"]);
+            Assert.Equal(closing.TradeQty, rows[closing.TradeNo.ToString()]["TradeQty"]);
+
+            Select(page, "cboOL", 2);
+            try
+            {
+                Same(trades.Where(t => t.OrderTransfer == 2).Select(t => t.TradeNo), Rows(page, "TradeNo"));
+            }
+            finally
+            {
+                Select(page, "cboOL", 0);
+            }
+
+            // A trade report refreshes the page from the trades the query kept in memory.
+            Fill("TradeDetailQuery", p => p.MemoryDataQuery());
+            Same(trades.Select(t => t.TradeNo), Rows(page, "TradeNo"));
+        }
+
+        [Fact]
+        public void PendingTradeDetailQueryShowsThePendingOrdersTrades()
+        {
+            // The program's trade query (as at its start) keeps the trades in memory; the page's own
+            // query fetches the latest one.
+            Fill("TradeDetailQuery");
+            List<TradeDetailResultCollectionVO> trades = ServerTrades().Where(t => t.OrderType != 1).ToList();
+            DataQueryAbstract page = Fill("PendingTradeDetailQuery");
+            Dictionary<string, DataRow> rows = Rows(page, "TradeNo");
+            Same(trades.Select(t => t.TradeNo), rows);
+            TradeDetailResultCollectionVO mine = trades.First(t => t.OrderNo == pending);
+            DataRow row = rows[mine.TradeNo.ToString()];
+            Assert.Equal(pending, row["PendingNo"]);
+            Assert.Equal(mine.PendingOrderNo, row["OrderNo"]);
+            Assert.Equal(Other, row["TradeUserID"]);
+            Assert.Equal(mine.TradeQty, row["TradeQuantity"]);
+
+            Select(page, "cboOL", 2);
+            try
+            {
+                Same(trades.Where(t => t.OrderTransfer == 2).Select(t => t.TradeNo), Rows(page, "TradeNo"));
+            }
+            finally
+            {
+                Select(page, "cboOL", 0);
+            }
+        }
+    }
+}
