@@ -9,15 +9,16 @@ using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTrad
 using DirectsellService;
 using DirectsellTradeView.DirectsellTradeControl;
 using DirectsellTradeView.Library;
+using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using Xunit;
 
 namespace DirectsellTradeView.Tests
 {
     /// <summary>
     /// The trade tree's query pages as DirectsellTrade registers them, against the server
-    /// stand-in. Once per run the user gets orders in every state on A002 (the counterparty's
-    /// order is placed first, at prices above every other resting order, and the user's order
-    /// takes it), a transfer and a pending order (OrderType 2) that trades. Each page must show
+    /// stand-in. Once per run the user gets orders in every state on A002 (the counterparty's buy
+    /// is placed first, between the seeded orders and the user's resting sells, and the user's
+    /// sell takes it), a transfer and a pending order (OrderType 2) that trades. Each page must show
     /// exactly the user's matching rows as the server has them, and its filter must narrow them.
     /// </summary>
     [Collection("App")]
@@ -30,6 +31,13 @@ namespace DirectsellTradeView.Tests
         public QueryPagesTests(AppFixture app)
         {
             this.app = app;
+            // The pages' filters are filled once the commodities have come (all in one go). A start
+            // query that went out while another test logged on anew is asked again, as a new
+            // trade day does.
+            Func<bool> filled = () => app.Invoke(() => AppFixture.Field<ComboBox>(Page("PendingTradeDetailQuery"), "cboOL").Items.Count > 0);
+            if (!AppFixture.WaitUntil(filled, 5000))
+                app.Invoke(() => app.Form.queryData.CommodityQuery());
+            Assert.True(AppFixture.WaitUntil(filled), "the filters were not filled");
             if (pending == 0)
                 PlaceOrders();
         }
@@ -69,8 +77,8 @@ namespace DirectsellTradeView.Tests
             open = Place(AppFixture.UserID, 2, 2750, 1);
             Place(Other, 1, 2742, 1);
             transfer = Place(AppFixture.UserID, 2, 2742, 1, 2);
-            Place(Other, 2, 2750, 1);
-            pending = Place(AppFixture.UserID, 1, 2750, 4, 1, 2);
+            Place(Other, 1, 2741, 1);
+            pending = Place(AppFixture.UserID, 2, 2741, 4, 1, 2);
         }
 
         private List<OrderResultCollectionVO> ServerOrders()
@@ -124,6 +132,17 @@ namespace DirectsellTradeView.Tests
             Assert.Equal(expected.Select(n => n.ToString()).OrderBy(n => n), rows.Keys.OrderBy(n => n));
         }
 
+        /// <summary>Waits for the module's message box and closes it as the given button does; its text.</summary>
+        private string CloseMessageBox(DialogResult result)
+        {
+            MyMessageBox box = null;
+            Assert.True(AppFixture.WaitUntil(() => (box = app.Invoke(() => Application.OpenForms.OfType<MyMessageBox>().FirstOrDefault())) != null), "no message box");
+            string text = app.Invoke(() => AppFixture.Field<Label>(box, "lblText").Text);
+            app.Invoke(() => box.DialogResult = result);
+            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => !Application.OpenForms.OfType<MyMessageBox>().Contains(box))));
+            return text;
+        }
+
         private void Select(DataQueryAbstract page, string combo, int index)
         {
             app.Invoke(() => AppFixture.Field<ComboBox>(page, combo).SelectedIndex = index);
@@ -158,25 +177,18 @@ namespace DirectsellTradeView.Tests
             Assert.Contains(ServerOrders(), o => o.OrderNo == part && o.Status == 2);
             Assert.Contains(ServerOrders(), o => o.OrderNo == open && o.Status == 1);
 
-            // V on the focused page withdraws its last open order: the one placed now.
+            // V on the focused page withdraws its last open order (the one placed now) once confirmed.
             long last = Place(AppFixture.UserID, 2, 2748, 1);
             UnTradeOrderQuery page = (UnTradeOrderQuery)Fill("UnTradeOrderQuery");
-            short showDialog = DirectsellSetInfo.revokeShowDialog;
-            DirectsellSetInfo.revokeShowDialog = 1;
-            try
+            app.Form.BeginInvoke(new Action(() =>
             {
-                app.Invoke(() =>
-                {
-                    page.BringToFront();
-                    Grid(page).Select();
-                    page.ChangeIndex(Keys.V);
-                });
-                Assert.True(AppFixture.WaitUntil(() => ServerOrders().First(o => o.OrderNo == last).Status == 4), "V did not withdraw the last order");
-            }
-            finally
-            {
-                DirectsellSetInfo.revokeShowDialog = showDialog;
-            }
+                page.BringToFront();
+                Grid(page).Select();
+                page.ChangeIndex(Keys.V);
+            }));
+            Assert.Equal(string.Format("确定申请撤销挂单号为：\r\n{0}的挂单吗？", last), CloseMessageBox(DialogResult.OK));
+            Assert.Equal(last + "\r\n撤单申请成功", CloseMessageBox(DialogResult.OK));
+            Assert.Equal(4, ServerOrders().First(o => o.OrderNo == last).Status);
             Assert.Equal(1, ServerOrders().First(o => o.OrderNo == open).Status);
         }
 
@@ -203,11 +215,11 @@ namespace DirectsellTradeView.Tests
             List<OrderResultCollectionVO> orders = ServerOrders().Where(o => o.OrderType != 1).ToList();
             Assert.Contains(orders, o => o.OrderNo == pending);
             // A filter chosen before the query is applied by FillData itself.
-            Select(page, "cboBuySell", 1);
+            Select(page, "cboBuySell", 2);
             try
             {
                 Fill("PendingQuery");
-                Same(orders.Where(o => o.BuySell == 1).Select(o => o.OrderNo), Rows(page, "PendingNo"));
+                Same(orders.Where(o => o.BuySell == 2).Select(o => o.OrderNo), Rows(page, "PendingNo"));
             }
             finally
             {
