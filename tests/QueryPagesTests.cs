@@ -31,13 +31,8 @@ namespace DirectsellTradeView.Tests
         public QueryPagesTests(AppFixture app)
         {
             this.app = app;
-            // The pages' filters are filled once the commodities have come (all in one go). A start
-            // query that went out while another test logged on anew is asked again, as a new
-            // trade day does.
-            Func<bool> filled = () => app.Invoke(() => AppFixture.Field<ComboBox>(Page("PendingTradeDetailQuery"), "cboOL").Items.Count > 0);
-            if (!AppFixture.WaitUntil(filled, 5000))
-                app.Invoke(() => app.Form.queryData.CommodityQuery());
-            Assert.True(AppFixture.WaitUntil(filled), "the filters were not filled");
+            // The pages' filters are filled once the start's commodities have come (all in one go).
+            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => AppFixture.Field<ComboBox>(Page("PendingTradeDetailQuery"), "cboOL").Items.Count > 0)), "the filters were not filled");
             if (pending == 0)
                 PlaceOrders();
         }
