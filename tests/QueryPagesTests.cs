@@ -175,14 +175,23 @@ namespace DirectsellTradeView.Tests
             // V on the focused page withdraws its last open order (the one placed now) once confirmed.
             long last = Place(AppFixture.UserID, 2, 2748, 1);
             UnTradeOrderQuery page = (UnTradeOrderQuery)Fill("UnTradeOrderQuery");
-            app.Form.BeginInvoke(new Action(() =>
+            short showDialog = DirectsellSetInfo.revokeShowDialog;
+            DirectsellSetInfo.revokeShowDialog = 0;
+            try
             {
-                page.BringToFront();
-                Grid(page).Select();
-                page.ChangeIndex(Keys.V);
-            }));
-            Assert.Equal(string.Format("确定申请撤销挂单号为：\r\n{0}的挂单吗？", last), CloseMessageBox(DialogResult.OK));
-            Assert.Equal(last + "\r\n撤单申请成功", CloseMessageBox(DialogResult.OK));
+                app.Form.BeginInvoke(new Action(() =>
+                {
+                    page.BringToFront();
+                    Grid(page).Select();
+                    page.ChangeIndex(Keys.V);
+                }));
+                Assert.Equal(string.Format("确定申请撤销挂单号为：\r\n{0}的挂单吗？", last), CloseMessageBox(DialogResult.OK));
+                Assert.Equal(last + "\r\n撤单申请成功", CloseMessageBox(DialogResult.OK));
+            }
+            finally
+            {
+                DirectsellSetInfo.revokeShowDialog = showDialog;
+            }
             Assert.Equal(4, ServerOrders().First(o => o.OrderNo == last).Status);
             Assert.Equal(1, ServerOrders().First(o => o.OrderNo == open).Status);
         }
