@@ -66,7 +66,7 @@ namespace DirectsellService.Enum
 {
     public enum EUserDataName
     {
-        CommData, DeliveryCommData, DeliveryStatus, DirectfirmCommodity, OrderData, OrderInfoList,
+        CommData, DeliveryCommData, DeliveryStatus, DirectfirmCommodity, OrderData,
         PendingQuery, StockInfoHQ, TradeDetailData, TradeRecord
     }
 }
