@@ -136,10 +136,7 @@ namespace DirectsellTradeView.Tests
             OrderVertical panel = AppFixture.Field<OrderVertical>(app.Form, "orderV");
             Func<string> code = () => app.Invoke(() => AppFixture.Field<Control>(panel, "cboCommodityID").Text);
             string known = code() == "A001" ? "A002" : "A001";
-            // The start's commodity query is lost when StartTests.WrongPasswordIsRefused swaps the
-            // communicator while it runs: then ask again, as a trade-day change does.
-            if (!AppFixture.WaitUntil(() => app.Invoke(() => panel.GetCommodityInfoByID(known) != null), 5000))
-                app.Invoke(() => app.Form.queryData.CommodityQuery());
+            // The start's commodity list reaches the panel after the window shows.
             Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => panel.GetCommodityInfoByID(known) != null)), "the order panel has no commodities");
             Send(1025, known);
             Assert.Equal(known, code());
