@@ -105,10 +105,16 @@ namespace DirectsellTradeView.Tests
             try
             {
                 DataQueryAbstract orders = Page("OrderQuery");
+                DataQueryAbstract untraded = Page("UnTradeOrderQuery");
+                DataQueryAbstract revoked = Page("Revoked");
                 Click("TradeDetailQuery");
                 app.Invoke(() => orders.DataQuery());
-                Assert.True(AppFixture.WaitUntil(() => Cell(orders, "dgvOrder", "OrderNo", orderNo, "Status") != null), "the order is not listed");
+                app.Invoke(() => untraded.DataQuery());
+                app.Invoke(() => revoked.DataQuery());
+                Assert.True(AppFixture.WaitUntil(() => Cell(orders, "dgvOrder", "OrderNo", orderNo, "Status") != null
+                    && Cell(untraded, "dgvOrder", "OrderNo", orderNo, "Status") != null), "the order is not listed");
                 Assert.NotEqual(Withdrawn(), Cell(orders, "dgvOrder", "OrderNo", orderNo, "Status"));
+                Assert.Null(Cell(revoked, "dgvOrder", "OrderNo", orderNo, "Status"));
 
                 Thread host = new Thread(() => Send(1040, "no," + orderNo + ";qty,1;flag,1;time,2025-01-02 10:20:30|"));
                 host.Start();
@@ -116,6 +122,8 @@ namespace DirectsellTradeView.Tests
 
                 Assert.Equal(Withdrawn(), Cell(orders, "dgvOrder", "OrderNo", orderNo, "Status"));
                 Assert.Equal("2025-01-02 10:20:30", Cell(orders, "dgvOrder", "OrderNo", orderNo, "WithdrawTime"));
+                Assert.Null(Cell(untraded, "dgvOrder", "OrderNo", orderNo, "Status"));
+                Assert.Equal(Withdrawn(), Cell(revoked, "dgvOrder", "OrderNo", orderNo, "Status"));
             }
             finally
             {
