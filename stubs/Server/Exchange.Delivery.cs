@@ -308,7 +308,7 @@ namespace DirectsellServer
                 DeliveryOrder order = deliveryOrders.FirstOrDefault(o => o.UserID == userID && o.Order.OrderNO.ToString() == no);
                 if (order == null || !IsOpenDelivery(order.Order))
                 {
-                    codes.Add(no + ":-1");
+                    codes.Add(no + (order == null ? ":-1" : ":-2"));
                     continue;
                 }
                 DeliveryOrderQueryResultCollectionVO row = order.Order;

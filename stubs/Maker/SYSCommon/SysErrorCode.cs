@@ -1,6 +1,6 @@
 // Stand-in for the maker's host error table (SYSCommon.Library.SysErrorCode): the text for an
-// error code that the server answered with. Texts can be added to Messages; a code without a
-// text is shown as the code itself.
+// error code that the server answered with (the withdraw answers' codes); a code without a text
+// is shown as the code itself.
 using System.Collections.Generic;
 
 namespace SYSCommon.Library
@@ -8,7 +8,11 @@ namespace SYSCommon.Library
     public static class SysErrorCode
     {
         /// <summary>Error code to its text.</summary>
-        public static readonly Dictionary<string, string> Messages = new Dictionary<string, string>();
+        public static readonly Dictionary<string, string> Messages = new Dictionary<string, string>
+        {
+            { "-1", "挂单不存在" },
+            { "-2", "挂单已成交或已撤销" }
+        };
 
         public static string GetErrorMessageByErrorCode(string errorCode)
         {
