@@ -97,9 +97,6 @@ namespace DirectsellTradeView.Tests
         private void OpenPanel()
         {
             LockWarehouse panel = Panel();
-            // The start's commodity query may have been answered for another user (StartTests logs
-            // on with a wrong password meanwhile): ask again as the program does at its start.
-            app.Invoke(() => app.Form.queryData.CommodityQuery());
             Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => AppFixture.Field<ComboBox>(panel, "cboCommodityID").Items.Count > 0)), "the panel got no commodities");
             Assert.True(AppFixture.WaitUntil(() => HoldSumRows() != null), "HoldSum was not filled");
             app.Invoke(() =>

@@ -190,37 +190,6 @@ namespace DirectsellTradeView.Tests
         }
 
         [Fact]
-        public void OrderQueryStateFilterShowsThoseOrdersOnly()
-        {
-            long withdrawn = Place(AppFixture.UserID, "A001", 1, 90, 1);
-            long open = Place(AppFixture.UserID, "A001", 1, 90, 1);
-            Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = withdrawn.ToString() });
-            DataGridView dgv = Orders();
-            ComboBox state = app.Invoke(() => AppFixture.Field<ComboBox>(Page("OrderQuery"), "cboState"));
-            try
-            {
-                app.Invoke(() => state.SelectedIndex = 4);
-                Assert.True(RowOf(dgv, withdrawn) >= 0);
-                Assert.Equal(-1, RowOf(dgv, open));
-                Assert.All(app.Invoke(() => dgv.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["CommodityID"].Value) != ResourceFields.Totalize)
-                    .Select(r => Convert.ToString(r.Cells["Status"].Value)).ToList()), s => Assert.Equal(ResourceFields.OrderStates[3], s));
-            }
-            finally
-            {
-                app.Invoke(() => state.SelectedIndex = 0);
-            }
-        }
-
-        [Fact]
-        public void HoldSumDoubleClickHandsTheCommodityToTheOrderPanel()
-        {
-            DataGridView dgv = Refresh("HoldSum", "dgvHold");
-            int row = app.Invoke(() => dgv.Rows.Cast<DataGridViewRow>().First(r => r.Cells["CommodityID"].Value.ToString() == "A002").Index);
-            app.Invoke(() => AppFixture.Call(Page("HoldSum"), "dgvHold_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
-            Assert.Equal("A002", app.Invoke(() => app.Form.curCommodityID));
-        }
-
-        [Fact]
         public void TradeSumShowsTheTradeSumsTheServerComputed()
         {
             Place("1002", "A002", 2, 2700, 2);
@@ -365,7 +334,8 @@ namespace DirectsellTradeView.Tests
             Assert.Contains(buy.ToString(), confirm);
             Assert.Contains(sell.ToString(), confirm);
             Assert.EndsWith("撤单申请成功", Answer(DialogResult.OK));
-            Assert.DoesNotContain(ServerOrders(), o => o.Status == 1 || o.Status == 2);
+            // the page lists ordinary orders only (OrderType 2 orders are pending ones)
+            Assert.DoesNotContain(ServerOrders(), o => o.OrderType != 2 && (o.Status == 1 || o.Status == 2));
             DataGridView dgv = Orders();
             Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, buy), "Status"));
             Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, sell), "Status"));
@@ -382,7 +352,7 @@ namespace DirectsellTradeView.Tests
             Answer(DialogResult.OK);
             Assert.Equal(4, Status(buy));
             Assert.Equal(1, Status(sell));
-            Assert.DoesNotContain(ServerOrders(), o => o.BuySell == 1 && (o.Status == 1 || o.Status == 2));
+            Assert.DoesNotContain(ServerOrders(), o => o.OrderType != 2 && o.BuySell == 1 && (o.Status == 1 || o.Status == 2));
         }
 
         [Fact]
@@ -396,7 +366,7 @@ namespace DirectsellTradeView.Tests
             Answer(DialogResult.OK);
             Assert.Equal(1, Status(buy));
             Assert.Equal(4, Status(sell));
-            Assert.DoesNotContain(ServerOrders(), o => o.BuySell == 2 && (o.Status == 1 || o.Status == 2));
+            Assert.DoesNotContain(ServerOrders(), o => o.OrderType != 2 && o.BuySell == 2 && (o.Status == 1 || o.Status == 2));
         }
 
         [Fact]

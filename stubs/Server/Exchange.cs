@@ -23,7 +23,7 @@ namespace DirectsellServer
     {
         internal class Firm
         {
-            public string ID, Password, Name;
+            public string ID, Password;
             public double InitBalance;
             /// <summary>Cash: the initial balance plus realized profit or loss, less fees.</summary>
             public double Balance;
@@ -75,7 +75,7 @@ namespace DirectsellServer
         internal readonly List<Trade> Trades = new List<Trade>();
         /// <summary>Locked quantity by firm|commodity: that much of both the buy and the sell holding.</summary>
         internal readonly Dictionary<string, long> Locked = new Dictionary<string, long>();
-        internal string MarketID, MarketName;
+        internal string MarketID;
         internal short SystemStatus;
         private long nextOrderNo = 100001, nextTradeNo = 500001, nextHoldNo = 200001;
 
@@ -150,11 +150,10 @@ namespace DirectsellServer
             XElement root = Seed.Root;
             XElement market = root.Element("Market");
             MarketID = Text(market, "ID");
-            MarketName = Text(market, "Name");
             SystemStatus = (short)Num(market, "SystemStatus");
             foreach (XElement e in root.Elements("Firm"))
             {
-                Firm firm = new Firm { ID = Text(e, "ID"), Password = Text(e, "Password"), Name = Text(e, "Name"), InitBalance = Num(e, "Funds") };
+                Firm firm = new Firm { ID = Text(e, "ID"), Password = Text(e, "Password"), InitBalance = Num(e, "Funds") };
                 firm.Balance = firm.InitBalance;
                 string direct = Text(e, "DirectfirmCommodities");
                 if (!string.IsNullOrEmpty(direct))
@@ -238,7 +237,7 @@ namespace DirectsellServer
             });
             Register<MarketInfoQueryRequestVO>((user, r) => new MarketInfoQueryResponseVO
             {
-                Result = new MarketInfoQueryResultVO { RetCode = 1, MarketID = MarketID, MarketName = MarketName }
+                Result = new MarketInfoQueryResultVO { RetCode = 1, MarketID = MarketID }
             });
             Register<FirmInfoQueryRequestVO>((user, r) => new FirmInfoQueryResponseVO { Result = FirmInfo(user) });
             Register<FirmSumInfoQueryRequestVO>((user, r) => new FirmSumInfoQueryResponseVO

@@ -21,29 +21,24 @@ namespace CommunicateHttpXML.Communicate
 
     public class HTTPCommunicate : ICommunicate
     {
-        public string Url { get; private set; }
-        public string TempUrl { get; private set; }
-        public ELogIdentify LogIdentify { get; private set; }
+        private readonly string url;
         /// <summary>The logged-on user, sent with each request so that the server answers for that user.</summary>
         public string UserID { get; set; }
-        public int Timeout { get; set; }
 
+        /// <summary>tempUrl and logIdentify are the maker's second endpoint and log name; not used here.</summary>
         public HTTPCommunicate(string url, string tempUrl, ELogIdentify logIdentify)
         {
-            Url = url;
-            TempUrl = tempUrl;
-            LogIdentify = logIdentify;
-            Timeout = 10000;
+            this.url = url;
         }
 
         public string Communicate(string requestXml)
         {
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.Method = "POST";
                 request.ContentType = "text/xml; charset=utf-8";
-                request.Timeout = Timeout;
+                request.Timeout = 10000;
                 if (UserID != null)
                     request.Headers["UserID"] = UserID;
                 byte[] body = Encoding.UTF8.GetBytes(requestXml);
@@ -56,7 +51,7 @@ namespace CommunicateHttpXML.Communicate
             }
             catch (Exception e)
             {
-                Console.WriteLine("[HTTPCommunicate] " + Url + ": " + e.Message);
+                Console.WriteLine("[HTTPCommunicate] " + url + ": " + e.Message);
                 return null;
             }
         }

@@ -25,7 +25,7 @@ namespace SYSCommon.Library
         }
 
         /// <summary>Writes the grid's visible columns and rows to path as CSV.</summary>
-        public static void WriteFile(DataGridView dgv, string path)
+        private static void WriteFile(DataGridView dgv, string path)
         {
             List<DataGridViewColumn> columns = dgv.Columns.Cast<DataGridViewColumn>()
                 .Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();

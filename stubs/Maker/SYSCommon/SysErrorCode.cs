@@ -8,7 +8,7 @@ namespace SYSCommon.Library
     public static class SysErrorCode
     {
         /// <summary>Error code to its text.</summary>
-        public static readonly Dictionary<string, string> Messages = new Dictionary<string, string>
+        private static readonly Dictionary<string, string> Messages = new Dictionary<string, string>
         {
             { "-1", "挂单不存在" },
             { "-2", "挂单已成交或已撤销" }
@@ -18,12 +18,7 @@ namespace SYSCommon.Library
         {
             string code = (errorCode ?? string.Empty).Trim();
             string message;
-            lock (Messages)
-            {
-                if (Messages.TryGetValue(code, out message))
-                    return message;
-            }
-            return "错误码" + code;
+            return Messages.TryGetValue(code, out message) ? message : "错误码" + code;
         }
     }
 }

@@ -25,7 +25,6 @@ namespace DirectsellProtocol.Zenvovel.VO.DirectsellResultVO.DirectsellTradeResul
     public class MarketInfoQueryResultVO : TradeResultVO
     {
         public string MarketID { get; set; }
-        public string MarketName { get; set; }
     }
 
     public class OrderWithDrawResultVO : TradeResultVO
