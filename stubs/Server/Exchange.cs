@@ -326,6 +326,12 @@ namespace DirectsellServer
             return price * qty * Commodities[commodityID].Unit;
         }
 
+        /// <summary>Profit or loss of qty held on side buySell at price, valued at toPrice.</summary>
+        private double PL(string commodityID, short buySell, double price, double toPrice, long qty)
+        {
+            return Amount(commodityID, toPrice - price, qty) * (buySell == 1 ? 1 : -1);
+        }
+
         private double MarginRate(string commodityID, short buySell)
         {
             CommodityResultCollectionVO c = Commodities[commodityID].VO;
@@ -378,7 +384,7 @@ namespace DirectsellServer
         private double HoldPL(string firmID, string commodityID)
         {
             return Holds.Where(h => h.FirmID == firmID && (commodityID == null || h.CommodityID == commodityID))
-                .Sum(h => (Commodities[h.CommodityID].LastPrice - h.Price) * h.Qty * Commodities[h.CommodityID].Unit * (h.BuySell == 1 ? 1 : -1));
+                .Sum(h => PL(h.CommodityID, h.BuySell, h.Price, Commodities[h.CommodityID].LastPrice, h.Qty));
         }
 
         /// <summary>Held quantity of one side that open transfer orders have frozen.</summary>
@@ -430,7 +436,7 @@ namespace DirectsellServer
                 if (qty == 0)
                     continue;
                 double average = side.Sum(h => h.Price * h.Qty) / qty;
-                double pl = (Commodities[id].LastPrice - average) * qty * Commodities[id].Unit * (side.Key.BuySell == 1 ? 1 : -1);
+                double pl = PL(id, side.Key.BuySell, average, Commodities[id].LastPrice, qty);
                 rows.Add(new HoldSumResultCollectionVO
                 {
                     CommodityID = id,
@@ -462,7 +468,7 @@ namespace DirectsellServer
                 HoldTime = h.Time,
                 TradeDay = h.TradeDay,
                 Margin = Amount(h.CommodityID, h.Price, h.Qty) * MarginRate(h.CommodityID, h.BuySell),
-                HoldProfitLoss = (Commodities[h.CommodityID].LastPrice - h.Price) * h.Qty * Commodities[h.CommodityID].Unit * (h.BuySell == 1 ? 1 : -1)
+                HoldProfitLoss = PL(h.CommodityID, h.BuySell, h.Price, Commodities[h.CommodityID].LastPrice, h.Qty)
             }).ToList();
         }
 
@@ -675,7 +681,7 @@ namespace DirectsellServer
                 if (qty == 0)
                     break;
                 long part = Math.Min(qty, lot.Qty);
-                double pl = (price - lot.Price) * part * Commodities[o.CommodityID].Unit * (lot.BuySell == 1 ? 1 : -1);
+                double pl = PL(o.CommodityID, lot.BuySell, lot.Price, price, part);
                 double fee = Amount(o.CommodityID, price, part) * feeRate;
                 firm.Balance += pl - fee;
                 lot.Qty -= part;
