@@ -122,20 +122,7 @@ namespace DirectsellTradeView.Tests
                 AppFixture.Field<NumericUpDown>(panel, "numNum").Value = quantity;
             });
             app.Form.BeginInvoke(new Action(() => AppFixture.Call(panel, "btnOK_Click", null, EventArgs.Empty)));
-            return new[] { CloseMessage(), CloseMessage() };
-        }
-
-        /// <summary>Waits for the open message box, answers it with OK and returns its text.</summary>
-        private string CloseMessage()
-        {
-            Form box = null;
-            Assert.True(AppFixture.WaitUntil(() => (box = OpenMessage()) != null), "no message box");
-            return app.Invoke(() =>
-            {
-                string text = AppFixture.Field<Label>(box, "lblText").Text;
-                box.DialogResult = DialogResult.OK;
-                return text;
-            });
+            return new[] { app.AnswerMessageBox(DialogResult.OK), app.AnswerMessageBox(DialogResult.OK) };
         }
 
         private Form OpenMessage()

@@ -117,11 +117,9 @@ namespace DirectsellTradeView.Tests
             try
             {
                 app.Form.BeginInvoke(new Action(() => AppFixture.Call(app.Form, "trvOperation_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(tree.Nodes["DirectsellDeliverySettleapplyQuery"], MouseButtons.Left, 1, 0, 0))));
-                MyMessageBox box = null;
-                Assert.True(AppFixture.WaitUntil(() => (box = app.Invoke(() => Application.OpenForms.OfType<MyMessageBox>().FirstOrDefault())) != null), "no notice");
-                Assert.Equal("提前交收，请联系平台客服进行申请！", app.Invoke(() => AppFixture.Field<Label>(box, "lblText").Text));
+                MyMessageBox box = app.WaitForMessageBox("no notice");
                 Assert.Equal("提示", app.Invoke(() => box.Text));
-                app.Invoke(() => box.Close());
+                Assert.Equal("提前交收，请联系平台客服进行申请！", app.AnswerMessageBox(DialogResult.OK, box));
                 Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => !Application.OpenForms.OfType<MyMessageBox>().Any())));
                 // No page is brought forward and neither side panel is shown.
                 Assert.Same(front, app.Invoke(() => AppFixture.Field<Control>(app.Form, "pnlDataQuery").Controls[0]));

@@ -78,15 +78,6 @@ namespace DirectsellTradeView.Tests
             Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => !Application.OpenForms.OfType<OrderMessageFrm>().Any())));
         }
 
-        /// <summary>The text of the message box that the order's answer opens; closes it.</summary>
-        private string Answer()
-        {
-            MyMessageBox box = WaitForForm<MyMessageBox>();
-            string text = app.Invoke(() => AppFixture.Field<Label>(box, "lblText").Text);
-            app.Invoke(() => box.Close());
-            return text;
-        }
-
         private string Info()
         {
             OrderVertical panel = Panel;
@@ -145,7 +136,7 @@ namespace DirectsellTradeView.Tests
             Assert.Equal("红木", app.Invoke(() => AppFixture.Field<ComboBox>(Panel, "cboCommodityName").Text));
             ClickOrder();
             Confirm(true);
-            Assert.Equal("下单成功", Answer());
+            Assert.Equal("下单成功", app.AnswerMessageBox(DialogResult.OK));
             OrderResultCollectionVO listed = LastOrder();
             Assert.Equal("A002", listed.CommodityID);
             Assert.Equal(2500d, listed.OrderPrice);
@@ -159,7 +150,7 @@ namespace DirectsellTradeView.Tests
             Fill("A002", false, 2510m, 1m);
             ClickOrder();
             Confirm(true);
-            Assert.Equal("下单成功", Answer());
+            Assert.Equal("下单成功", app.AnswerMessageBox(DialogResult.OK));
             OrderResultCollectionVO traded = LastOrder();
             Assert.Equal(3, traded.Status);
             Assert.True(AppFixture.WaitUntil(() => HeldQty("A002", "买入") == held + 1), "the hold sum does not show the bought lot");
@@ -189,7 +180,7 @@ namespace DirectsellTradeView.Tests
 
             ClickOrder();
             Confirm(true);
-            Assert.Equal("下单成功", Answer());
+            Assert.Equal("下单成功", app.AnswerMessageBox(DialogResult.OK));
             OrderResultCollectionVO order = LastOrder();
             Assert.Equal(2, order.BuySell);
             Assert.Equal(2, order.OrderTransfer);
@@ -243,13 +234,13 @@ namespace DirectsellTradeView.Tests
             Fill("A002", false, 2500m, 9000m);
             ClickOrder();
             Confirm(true);
-            Assert.Equal("可用资金不足", Answer());
+            Assert.Equal("可用资金不足", app.AnswerMessageBox(DialogResult.OK));
 
             ClickNode("SellCommodity");
             Fill("A002", true, 2500m, 9000m);
             ClickOrder();
             Confirm(true);
-            Assert.Equal("可转让持仓不足", Answer());
+            Assert.Equal("可转让持仓不足", app.AnswerMessageBox(DialogResult.OK));
             Assert.Equal(before, ServerOrders.Count);
         }
 

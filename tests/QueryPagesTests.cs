@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellTradeRequestVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
-using DirectsellService;
 using DirectsellTradeView.DirectsellTradeControl;
 using DirectsellTradeView.Library;
-using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using Xunit;
 
 namespace DirectsellTradeView.Tests
@@ -38,52 +36,32 @@ namespace DirectsellTradeView.Tests
         }
 
         #region helpers
-        private T Ask<T>(string user, object request) where T : class
-        {
-            int status;
-            string answer = app.Server.Exchange.Handle(user, Wire.Serialize(request), out status);
-            Assert.Equal(200, status);
-            return (T)Wire.Deserialize(answer, typeof(T));
-        }
-
-        private long Place(string user, short buySell, double price, long qty, short orderTransfer = 1, short orderType = 1)
-        {
-            OrderResponseVO response = Ask<OrderResponseVO>(user, new OrderRequestVO { CommodityID = "A002", BuySell = buySell, OrderTransfer = orderTransfer, Price = price, Quantity = qty, OrderType = orderType });
-            Assert.True(response.Result.RetCode > 0, response.Result.RetMessage);
-            return response.Result.RetCode;
-        }
-
         private void Withdraw(long orderNo)
         {
-            Assert.Equal(orderNo + ":0", Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = orderNo.ToString() }).Result.ErrorOrderNO);
+            Assert.Equal(orderNo + ":0", app.Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = orderNo.ToString() }).Result.ErrorOrderNO);
         }
 
         private void PlaceOrders()
         {
-            Place(Other, 1, 2745, 3);
-            traded = Place(AppFixture.UserID, 2, 2745, 3);
-            Place(Other, 1, 2744, 2);
-            part = Place(AppFixture.UserID, 2, 2744, 5);
-            Place(Other, 1, 2743, 1);
-            partWithdrawn = Place(AppFixture.UserID, 2, 2743, 3);
+            app.Place(Other, "A002", 1, 2745, 3);
+            traded = app.Place(AppFixture.UserID, "A002", 2, 2745, 3);
+            app.Place(Other, "A002", 1, 2744, 2);
+            part = app.Place(AppFixture.UserID, "A002", 2, 2744, 5);
+            app.Place(Other, "A002", 1, 2743, 1);
+            partWithdrawn = app.Place(AppFixture.UserID, "A002", 2, 2743, 3);
             Withdraw(partWithdrawn);
-            withdrawn = Place(AppFixture.UserID, 2, 2749, 1);
+            withdrawn = app.Place(AppFixture.UserID, "A002", 2, 2749, 1);
             Withdraw(withdrawn);
-            open = Place(AppFixture.UserID, 2, 2750, 1);
-            Place(Other, 1, 2742, 1);
-            transfer = Place(AppFixture.UserID, 2, 2742, 1, 2);
-            Place(Other, 1, 2741, 1);
-            pending = Place(AppFixture.UserID, 2, 2741, 4, 1, 2);
-        }
-
-        private List<OrderResultCollectionVO> ServerOrders()
-        {
-            return Ask<OrderQueryResponseVO>(AppFixture.UserID, new OrderQueryRequestVO()).ResultList;
+            open = app.Place(AppFixture.UserID, "A002", 2, 2750, 1);
+            app.Place(Other, "A002", 1, 2742, 1);
+            transfer = app.Place(AppFixture.UserID, "A002", 2, 2742, 1, 2);
+            app.Place(Other, "A002", 1, 2741, 1);
+            pending = app.Place(AppFixture.UserID, "A002", 2, 2741, 4, 1, 2);
         }
 
         private List<TradeDetailResultCollectionVO> ServerTrades()
         {
-            return Ask<TradeDetailQueryResponseVO>(AppFixture.UserID, new TradeDetailQueryRequestVO()).ResultList;
+            return app.Ask<TradeDetailQueryResponseVO>(AppFixture.UserID, new TradeDetailQueryRequestVO()).ResultList;
         }
 
         private DataQueryAbstract Page(string name)
@@ -127,17 +105,6 @@ namespace DirectsellTradeView.Tests
             Assert.Equal(expected.Select(n => n.ToString()).OrderBy(n => n), rows.Keys.OrderBy(n => n));
         }
 
-        /// <summary>Waits for the module's message box and closes it as the given button does; its text.</summary>
-        private string CloseMessageBox(DialogResult result)
-        {
-            MyMessageBox box = null;
-            Assert.True(AppFixture.WaitUntil(() => (box = app.Invoke(() => Application.OpenForms.OfType<MyMessageBox>().FirstOrDefault())) != null), "no message box");
-            string text = app.Invoke(() => AppFixture.Field<Label>(box, "lblText").Text);
-            app.Invoke(() => box.DialogResult = result);
-            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => !Application.OpenForms.OfType<MyMessageBox>().Contains(box))));
-            return text;
-        }
-
         private void Select(DataQueryAbstract page, string combo, int index)
         {
             app.Invoke(() => AppFixture.Field<ComboBox>(page, combo).SelectedIndex = index);
@@ -147,7 +114,7 @@ namespace DirectsellTradeView.Tests
         private void OrderPage(string name, short[] states, int stateIndex)
         {
             DataQueryAbstract page = Fill(name);
-            List<OrderResultCollectionVO> orders = ServerOrders().Where(o => o.OrderType != 2 && states.Contains(o.Status)).ToList();
+            List<OrderResultCollectionVO> orders = app.ServerOrders().Where(o => o.OrderType != 2 && states.Contains(o.Status)).ToList();
             Dictionary<string, DataRow> rows = Rows(page, "OrderNo");
             Same(orders.Select(o => o.OrderNo), rows);
             foreach (OrderResultCollectionVO order in orders)
@@ -169,11 +136,11 @@ namespace DirectsellTradeView.Tests
         public void UnTradeOrderQueryShowsTheOpenOrdersAndItsKeysRevoke()
         {
             OrderPage("UnTradeOrderQuery", new short[] { 1, 2 }, 2);
-            Assert.Contains(ServerOrders(), o => o.OrderNo == part && o.Status == 2);
-            Assert.Contains(ServerOrders(), o => o.OrderNo == open && o.Status == 1);
+            Assert.Contains(app.ServerOrders(), o => o.OrderNo == part && o.Status == 2);
+            Assert.Contains(app.ServerOrders(), o => o.OrderNo == open && o.Status == 1);
 
             // V on the focused page withdraws its last open order (the one placed now) once confirmed.
-            long last = Place(AppFixture.UserID, 2, 2748, 1);
+            long last = app.Place(AppFixture.UserID, "A002", 2, 2748, 1);
             UnTradeOrderQuery page = (UnTradeOrderQuery)Fill("UnTradeOrderQuery");
             short showDialog = DirectsellSetInfo.revokeShowDialog;
             DirectsellSetInfo.revokeShowDialog = 0;
@@ -185,38 +152,38 @@ namespace DirectsellTradeView.Tests
                     Grid(page).Select();
                     page.ChangeIndex(Keys.V);
                 }));
-                Assert.Equal(string.Format("确定申请撤销挂单号为：\r\n{0}的挂单吗？", last), CloseMessageBox(DialogResult.OK));
-                Assert.Equal(last + "\r\n撤单申请成功", CloseMessageBox(DialogResult.OK));
+                Assert.Equal(string.Format("确定申请撤销挂单号为：\r\n{0}的挂单吗？", last), app.AnswerMessageBox(DialogResult.OK));
+                Assert.Equal(last + "\r\n撤单申请成功", app.AnswerMessageBox(DialogResult.OK));
             }
             finally
             {
                 DirectsellSetInfo.revokeShowDialog = showDialog;
             }
-            Assert.Equal(4, ServerOrders().First(o => o.OrderNo == last).Status);
-            Assert.Equal(1, ServerOrders().First(o => o.OrderNo == open).Status);
+            Assert.Equal(4, app.ServerOrders().First(o => o.OrderNo == last).Status);
+            Assert.Equal(1, app.ServerOrders().First(o => o.OrderNo == open).Status);
         }
 
         [Fact]
         public void TradeOrderQueryShowsTheTradedOrders()
         {
             OrderPage("TradeOrderQuery", new short[] { 3 }, 1);
-            Assert.Contains(ServerOrders(), o => o.OrderNo == traded && o.Status == 3);
-            Assert.Contains(ServerOrders(), o => o.OrderNo == transfer && o.Status == 3);
+            Assert.Contains(app.ServerOrders(), o => o.OrderNo == traded && o.Status == 3);
+            Assert.Contains(app.ServerOrders(), o => o.OrderNo == transfer && o.Status == 3);
         }
 
         [Fact]
         public void RevokedShowsTheWithdrawnOrders()
         {
             OrderPage("Revoked", new short[] { 4, 5 }, 2);
-            Assert.Contains(ServerOrders(), o => o.OrderNo == withdrawn && o.Status == 4);
-            Assert.Contains(ServerOrders(), o => o.OrderNo == partWithdrawn && o.Status == 5);
+            Assert.Contains(app.ServerOrders(), o => o.OrderNo == withdrawn && o.Status == 4);
+            Assert.Contains(app.ServerOrders(), o => o.OrderNo == partWithdrawn && o.Status == 5);
         }
 
         [Fact]
         public void PendingQueryShowsThePendingOrdersAndFillsUnderAFilter()
         {
             DataQueryAbstract page = Page("PendingQuery");
-            List<OrderResultCollectionVO> orders = ServerOrders().Where(o => o.OrderType != 1).ToList();
+            List<OrderResultCollectionVO> orders = app.ServerOrders().Where(o => o.OrderType != 1).ToList();
             Assert.Contains(orders, o => o.OrderNo == pending);
             // A filter chosen before the query is applied by FillData itself.
             Select(page, "cboBuySell", 2);
@@ -240,7 +207,7 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void HoldDetailShowsEachHoldingFromTheQueryAndTheTryQuery()
         {
-            List<HoldDetailResultCollectionVO> holds = Ask<HoldDetailQueryResponseVO>(AppFixture.UserID, new HoldDetailQueryRequestVO()).ResultList;
+            List<HoldDetailResultCollectionVO> holds = app.Ask<HoldDetailQueryResponseVO>(AppFixture.UserID, new HoldDetailQueryRequestVO()).ResultList;
             DataQueryAbstract page = Fill("HoldDetail");
             Dictionary<string, DataRow> rows = Rows(page, "DirectsellHoldID");
             Assert.Equal(holds.Select(h => h.HoldID).OrderBy(h => h), rows.Keys.OrderBy(h => h));

@@ -11,7 +11,6 @@ using DirectsellTradeView.DialogForm;
 using DirectsellTradeView.DirectsellTradeControl;
 using DirectsellTradeView.Library;
 using DirectsellTradeView.OperateDialogForm;
-using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using UtilCommon;
 using UtilFile.INI;
 using Xunit;
@@ -113,10 +112,7 @@ namespace DirectsellTradeView.Tests
             NumericUpDown numNum = app.Invoke(() => AppFixture.Field<NumericUpDown>(orderV, "numNum"));
 
             app.Form.BeginInvoke(new Action(() => numNum.Value = 300));
-            MyMessageBox box = null;
-            Assert.True(AppFixture.WaitUntil(() => (box = app.Invoke(() => Application.OpenForms.OfType<MyMessageBox>().FirstOrDefault(f => f.Visible))) != null));
-            Assert.Equal("您已启动数量限制，下单数量已超过数量上限", app.Invoke(() => AppFixture.Field<Label>(box, "lblText").Text));
-            app.Invoke(() => box.Close());
+            Assert.Equal("您已启动数量限制，下单数量已超过数量上限", app.AnswerMessageBox(DialogResult.OK));
             Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => numNum.Value) == 0));
         }
 

@@ -9,7 +9,6 @@ using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTrad
 using DirectsellService;
 using DirectsellTradeView.DirectsellTradeControl;
 using DirectsellTradeView.Library;
-using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using Xunit;
 
 namespace DirectsellTradeView.Tests
@@ -43,29 +42,9 @@ namespace DirectsellTradeView.Tests
         }
 
         #region helpers
-        private T Ask<T>(string user, object request) where T : class
-        {
-            int status;
-            string answer = app.Server.Exchange.Handle(user, Wire.Serialize(request), out status);
-            Assert.Equal(200, status);
-            return (T)Wire.Deserialize(answer, typeof(T));
-        }
-
-        private long Place(string user, string commodity, short buySell, double price, long qty)
-        {
-            OrderResponseVO response = Ask<OrderResponseVO>(user, new OrderRequestVO { CommodityID = commodity, BuySell = buySell, OrderTransfer = 1, Price = price, Quantity = qty });
-            Assert.True(response.Result.RetCode > 0, response.Result.RetMessage);
-            return response.Result.RetCode;
-        }
-
-        private List<OrderResultCollectionVO> ServerOrders()
-        {
-            return Ask<OrderQueryResponseVO>(AppFixture.UserID, new OrderQueryRequestVO()).ResultList;
-        }
-
         private short Status(long orderNo)
         {
-            return ServerOrders().First(o => o.OrderNo == orderNo).Status;
+            return app.ServerOrders().First(o => o.OrderNo == orderNo).Status;
         }
 
         private DataQueryAbstract Page(string name)
@@ -113,17 +92,6 @@ namespace DirectsellTradeView.Tests
             app.Form.BeginInvoke(action);
         }
 
-        /// <summary>Waits for the next message box, answers it and gives its text.</summary>
-        private string Answer(DialogResult result)
-        {
-            MyMessageBox box = null;
-            Assert.True(AppFixture.WaitUntil(() => (box = app.Invoke(() => Application.OpenForms.OfType<MyMessageBox>().FirstOrDefault(f => f.Visible))) != null), "no message box");
-            string text = app.Invoke(() => AppFixture.Field<Label>(box, "lblText").Text);
-            app.Invoke(() => box.DialogResult = result);
-            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => box.IsDisposed || !box.Visible)));
-            return text;
-        }
-
         /// <summary>A key as the main window takes it (DirectsellTrade.ProcessCmdKey) while the tabs have focus.</summary>
         private void Key(Keys key)
         {
@@ -149,11 +117,11 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void HoldSumShowsTheHoldingsTheServerHoldsAfterATrade()
         {
-            Place("1002", "A002", 2, 2700, 1);
-            Place(AppFixture.UserID, "A002", 1, 2700, 1);
+            app.Place("1002", "A002", 2, 2700, 1);
+            app.Place(AppFixture.UserID, "A002", 1, 2700, 1);
             Key(Keys.A);
             DataGridView dgv = Refresh("HoldSum", "dgvHold");
-            List<HoldSumResultCollectionVO> held = Ask<HoldSumQueryResponseVO>(AppFixture.UserID, new HoldSumQueryRequestVO()).ResultList;
+            List<HoldSumResultCollectionVO> held = app.Ask<HoldSumQueryResponseVO>(AppFixture.UserID, new HoldSumQueryRequestVO()).ResultList;
             List<string> shown = app.Invoke(() => dgv.Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells["CommodityID"].Value + "|" + r.Cells["BuySellText"].Value + "|" + r.Cells["DirectsellHoldQty"].Value).ToList());
             foreach (HoldSumResultCollectionVO hold in held)
@@ -192,11 +160,11 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void TradeSumShowsTheTradeSumsTheServerComputed()
         {
-            Place("1002", "A002", 2, 2700, 2);
-            Place(AppFixture.UserID, "A002", 1, 2700, 2);
+            app.Place("1002", "A002", 2, 2700, 2);
+            app.Place(AppFixture.UserID, "A002", 1, 2700, 2);
             Key(Keys.E);
             DataGridView dgv = Refresh("TradeSum", "dgvTrade");
-            List<TradeSumMaxResultCollectionVO> sums = Ask<TradeSumQueryResponseVO>(AppFixture.UserID, new TradeSumMaxQueryRequestVO()).ResultList;
+            List<TradeSumMaxResultCollectionVO> sums = app.Ask<TradeSumQueryResponseVO>(AppFixture.UserID, new TradeSumMaxQueryRequestVO()).ResultList;
             Assert.NotEmpty(sums);
             List<string> shown = app.Invoke(() => dgv.Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells["CommodityID"].Value + "|" + r.Cells["OrderDirection"].Value + "|" + r.Cells["OrderQty"].Value).ToList());
@@ -208,7 +176,7 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void OrderQueryShowsTheOrdersWithTheirStateTexts()
         {
-            long resting = Place(AppFixture.UserID, "A001", 1, 91, 3);
+            long resting = app.Place(AppFixture.UserID, "A001", 1, 91, 3);
             Key(Keys.R);
             DataGridView dgv = Orders();
             int row = RowOf(dgv, resting);
@@ -216,7 +184,7 @@ namespace DirectsellTradeView.Tests
             Assert.Equal(ResourceFields.OrderStates[0], Cell(dgv, row, "Status"));
             Assert.Equal("3", Cell(dgv, row, "OrderQuantity"));
             Assert.Equal("A001", Cell(dgv, row, "CommodityID"));
-            foreach (OrderResultCollectionVO order in ServerOrders().Where(o => o.OrderType != 2))
+            foreach (OrderResultCollectionVO order in app.ServerOrders().Where(o => o.OrderType != 2))
                 Assert.Equal(ResourceFields.OrderStates[order.Status - 1], Cell(dgv, RowOf(dgv, order.OrderNo), "Status"));
             Assert.Equal(2, app.Invoke(() => AppFixture.Field<TabControl>(app.Form.dataOrderQueryWindows["BuyCommodity"], "tabControl").SelectedIndex));
         }
@@ -226,13 +194,13 @@ namespace DirectsellTradeView.Tests
         {
             Key(Keys.W);
             Refresh("FirmInfo", "myDgFirmInfo");
-            Place(AppFixture.UserID, "A001", 1, 92, 1);
+            app.Place(AppFixture.UserID, "A001", 1, 92, 1);
             DataQueryAbstract page = Page("FirmInfo");
             DataGridView dgv = app.Invoke(() => AppFixture.Field<DataGridView>(page, "myDgFirmInfo"));
             object before = app.Invoke(() => dgv.DataSource);
             app.Invoke(() => AppFixture.Call(page, "toolStripMenuItemRefresh_Click", null, EventArgs.Empty));
             Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => dgv.DataSource != before)));
-            var funds = Ask<FirmInfoQueryResponseVO>(AppFixture.UserID, new FirmInfoQueryRequestVO()).Result;
+            var funds = app.Ask<FirmInfoQueryResponseVO>(AppFixture.UserID, new FirmInfoQueryRequestVO()).Result;
             Dictionary<string, string> shown = app.Invoke(() =>
             {
                 Dictionary<string, string> values = new Dictionary<string, string>();
@@ -256,13 +224,13 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void RevokeTickedRowsWithdrawsThemAfterConfirmation()
         {
-            long ticked = Place(AppFixture.UserID, "A001", 1, 90.5, 1);
-            long kept = Place(AppFixture.UserID, "A001", 1, 90.5, 1);
+            long ticked = app.Place(AppFixture.UserID, "A001", 1, 90.5, 1);
+            long kept = app.Place(AppFixture.UserID, "A001", 1, 90.5, 1);
             DataGridView dgv = Orders();
             app.Invoke(() => dgv.Rows[RowOf(dgv, ticked)].Cells[0].Value = true);
             Post(() => AppFixture.Call(Page("OrderQuery"), "BtnRevoke_Click", null, EventArgs.Empty));
-            Assert.Contains(ticked.ToString(), Answer(DialogResult.OK));
-            Assert.Equal(ticked + "\r\n撤单申请成功", Answer(DialogResult.OK));
+            Assert.Contains(ticked.ToString(), app.AnswerMessageBox(DialogResult.OK));
+            Assert.Equal(ticked + "\r\n撤单申请成功", app.AnswerMessageBox(DialogResult.OK));
             Assert.Equal(4, Status(ticked));
             Assert.Equal(1, Status(kept));
             dgv = Orders();
@@ -273,11 +241,11 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void CancelledConfirmationSendsNothing()
         {
-            long order = Place(AppFixture.UserID, "A001", 1, 90.5, 1);
+            long order = app.Place(AppFixture.UserID, "A001", 1, 90.5, 1);
             DataGridView dgv = Orders();
             int row = RowOf(dgv, order);
             Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
-            Answer(DialogResult.Cancel);
+            app.AnswerMessageBox(DialogResult.Cancel);
             Assert.Equal(1, Status(order));
             Assert.Equal(false, app.Invoke(() => dgv.Rows[row].Cells[0].Value));
         }
@@ -285,14 +253,14 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void DoubleClickRevokesThatRowOnly()
         {
-            long clicked = Place(AppFixture.UserID, "A001", 1, 91.5, 1);
-            long other = Place(AppFixture.UserID, "A001", 1, 91.5, 1);
+            long clicked = app.Place(AppFixture.UserID, "A001", 1, 91.5, 1);
+            long other = app.Place(AppFixture.UserID, "A001", 1, 91.5, 1);
             DataGridView dgv = Orders();
             app.Invoke(() => dgv.Rows[RowOf(dgv, other)].Cells[0].Value = true);
             int row = RowOf(dgv, clicked);
             Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
-            Assert.Contains(clicked.ToString(), Answer(DialogResult.OK));
-            Assert.Equal(clicked + "\r\n撤单申请成功", Answer(DialogResult.OK));
+            Assert.Contains(clicked.ToString(), app.AnswerMessageBox(DialogResult.OK));
+            Assert.Equal(clicked + "\r\n撤单申请成功", app.AnswerMessageBox(DialogResult.OK));
             Assert.Equal(4, Status(clicked));
             Assert.Equal(1, Status(other));
             dgv = Orders();
@@ -302,40 +270,40 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void DoubleClickOnARowThatCannotBeRevokedShowsTheCodesMessage()
         {
-            long order = Place(AppFixture.UserID, "A001", 1, 91.5, 1);
-            Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = order.ToString() });
+            long order = app.Place(AppFixture.UserID, "A001", 1, 91.5, 1);
+            app.Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = order.ToString() });
             DataGridView dgv = Orders();
             int row = RowOf(dgv, order);
             Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
-            Assert.Equal(string.Format("挂单号：{0}不属于可撤挂单", order), Answer(DialogResult.OK));
+            Assert.Equal(string.Format("挂单号：{0}不属于可撤挂单", order), app.AnswerMessageBox(DialogResult.OK));
         }
 
         [Fact]
         public void ARevokeTheServerRefusesIsListedWithItsReason()
         {
-            long order = Place(AppFixture.UserID, "A001", 1, 91.5, 1);
+            long order = app.Place(AppFixture.UserID, "A001", 1, 91.5, 1);
             DataGridView dgv = Orders();
             // withdrawn elsewhere after the list was shown
-            Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = order.ToString() });
+            app.Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = order.ToString() });
             int row = RowOf(dgv, order);
             Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
-            Answer(DialogResult.OK);
-            Assert.Equal(order + "撤单失败\r\n失败原因：" + SYSCommon.Library.SysErrorCode.GetErrorMessageByErrorCode("-2") + "\r\n", Answer(DialogResult.OK));
+            app.AnswerMessageBox(DialogResult.OK);
+            Assert.Equal(order + "撤单失败\r\n失败原因：" + SYSCommon.Library.SysErrorCode.GetErrorMessageByErrorCode("-2") + "\r\n", app.AnswerMessageBox(DialogResult.OK));
         }
 
         [Fact]
         public void RevokeAllWithdrawsEveryOpenOrder()
         {
-            long buy = Place(AppFixture.UserID, "A001", 1, 92.5, 1);
-            long sell = Place(AppFixture.UserID, "A001", 2, 108, 1);
+            long buy = app.Place(AppFixture.UserID, "A001", 1, 92.5, 1);
+            long sell = app.Place(AppFixture.UserID, "A001", 2, 108, 1);
             Orders();
             Key(Keys.Z);
-            string confirm = Answer(DialogResult.OK);
+            string confirm = app.AnswerMessageBox(DialogResult.OK);
             Assert.Contains(buy.ToString(), confirm);
             Assert.Contains(sell.ToString(), confirm);
-            Assert.EndsWith("撤单申请成功", Answer(DialogResult.OK));
+            Assert.EndsWith("撤单申请成功", app.AnswerMessageBox(DialogResult.OK));
             // the page lists ordinary orders only (OrderType 2 orders are pending ones)
-            Assert.DoesNotContain(ServerOrders(), o => o.OrderType != 2 && (o.Status == 1 || o.Status == 2));
+            Assert.DoesNotContain(app.ServerOrders(), o => o.OrderType != 2 && (o.Status == 1 || o.Status == 2));
             DataGridView dgv = Orders();
             Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, buy), "Status"));
             Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, sell), "Status"));
@@ -344,40 +312,40 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void RevokeBuysWithdrawsTheOpenBuysOnly()
         {
-            long buy = Place(AppFixture.UserID, "A001", 1, 93, 1);
-            long sell = Place(AppFixture.UserID, "A001", 2, 108.5, 1);
+            long buy = app.Place(AppFixture.UserID, "A001", 1, 93, 1);
+            long sell = app.Place(AppFixture.UserID, "A001", 2, 108.5, 1);
             Orders();
             TabButton("BtnRevokeBuy");
-            Answer(DialogResult.OK);
-            Answer(DialogResult.OK);
+            app.AnswerMessageBox(DialogResult.OK);
+            app.AnswerMessageBox(DialogResult.OK);
             Assert.Equal(4, Status(buy));
             Assert.Equal(1, Status(sell));
-            Assert.DoesNotContain(ServerOrders(), o => o.OrderType != 2 && o.BuySell == 1 && (o.Status == 1 || o.Status == 2));
+            Assert.DoesNotContain(app.ServerOrders(), o => o.OrderType != 2 && o.BuySell == 1 && (o.Status == 1 || o.Status == 2));
         }
 
         [Fact]
         public void RevokeSellsWithdrawsTheOpenSellsOnly()
         {
-            long buy = Place(AppFixture.UserID, "A001", 1, 93.5, 1);
-            long sell = Place(AppFixture.UserID, "A001", 2, 109, 1);
+            long buy = app.Place(AppFixture.UserID, "A001", 1, 93.5, 1);
+            long sell = app.Place(AppFixture.UserID, "A001", 2, 109, 1);
             Orders();
             Key(Keys.C);
-            Answer(DialogResult.OK);
-            Answer(DialogResult.OK);
+            app.AnswerMessageBox(DialogResult.OK);
+            app.AnswerMessageBox(DialogResult.OK);
             Assert.Equal(1, Status(buy));
             Assert.Equal(4, Status(sell));
-            Assert.DoesNotContain(ServerOrders(), o => o.OrderType != 2 && o.BuySell == 2 && (o.Status == 1 || o.Status == 2));
+            Assert.DoesNotContain(app.ServerOrders(), o => o.OrderType != 2 && o.BuySell == 2 && (o.Status == 1 || o.Status == 2));
         }
 
         [Fact]
         public void RevokeLastWithdrawsTheNewestOpenOrder()
         {
-            long first = Place(AppFixture.UserID, "A001", 1, 94, 1);
-            long last = Place(AppFixture.UserID, "A001", 1, 94, 1);
+            long first = app.Place(AppFixture.UserID, "A001", 1, 94, 1);
+            long last = app.Place(AppFixture.UserID, "A001", 1, 94, 1);
             Orders();
             Key(Keys.V);
-            Assert.Contains(last.ToString(), Answer(DialogResult.OK));
-            Assert.Equal(last + "\r\n撤单申请成功", Answer(DialogResult.OK));
+            Assert.Contains(last.ToString(), app.AnswerMessageBox(DialogResult.OK));
+            Assert.Equal(last + "\r\n撤单申请成功", app.AnswerMessageBox(DialogResult.OK));
             Assert.Equal(1, Status(first));
             Assert.Equal(4, Status(last));
         }
@@ -385,15 +353,15 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void APartlyTradedOrderCanBeRevoked()
         {
-            Place("1002", "A001", 2, 95, 1);
-            long part = Place(AppFixture.UserID, "A001", 1, 95, 3);
+            app.Place("1002", "A001", 2, 95, 1);
+            long part = app.Place(AppFixture.UserID, "A001", 1, 95, 3);
             Assert.Equal(2, Status(part));
             DataGridView dgv = Orders();
             int row = RowOf(dgv, part);
             Assert.Equal(ResourceFields.OrderStates[1], Cell(dgv, row, "Status"));
             Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
-            Answer(DialogResult.OK);
-            Answer(DialogResult.OK);
+            app.AnswerMessageBox(DialogResult.OK);
+            app.AnswerMessageBox(DialogResult.OK);
             Assert.Equal(5, Status(part));
             dgv = Orders();
             Assert.Equal(ResourceFields.OrderStates[4], Cell(dgv, RowOf(dgv, part), "Status"));
@@ -402,9 +370,9 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void ARevokeReportRebuildsTheListFromTheOrderMemory()
         {
-            long order = Place(AppFixture.UserID, "A001", 1, 94.5, 1);
+            long order = app.Place(AppFixture.UserID, "A001", 1, 94.5, 1);
             DataGridView dgv = Orders();
-            Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = order.ToString() });
+            app.Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = order.ToString() });
             object before = app.Invoke(() => dgv.DataSource);
             // the host's revoke report (message 1040), read from memory without a query
             app.Invoke(() => AppFixture.Call(app.Form, "HandleRevokeInfo", "|OrderNo," + order + ";Qty,1;Flag,1;Time,2026-01-01 10:00:00|"));
