@@ -360,19 +360,9 @@ namespace DirectsellTradeView
                 orderV.set = set;
                 orderAddV.set = set;
                 // The pages' windows were created above tabMain's; sending it back first makes
-                // the click below raise it (a BringToFront of the first child is not restacked).
+                // the first node's click (FillCommodityData) raise it, since a BringToFront of the
+                // first child is not restacked.
                 tabMain.SendToBack();
-                // OrderElf opens a floating form rather than a page, so the first node is selected
-                // instead.
-                TreeNode node = treeView.SelectedNode == null ? treeView.Nodes[0] : treeView.SelectedNode;
-                if (node.Name == ETradeTreeNode.OrderElf.ToString())
-                {
-                    node = treeView.Nodes[0];
-                }
-                TreeNodeMouseClickEventArgs args = new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0);
-                treeView_NodeMouseClick(treeView, args);
-                // The first page is shown once InitWindow has registered the pages.
-                RefreshData(treeView.SelectedNode.Name);
                 btnRefresh_Click(null, null);
                 SysTimeRefresh.Interval = Config.SysTimeRefreshTime;
                 SysTimeRefresh.Start();

@@ -108,11 +108,19 @@ namespace DirectsellTradeView.Tests
                 DataQueryAbstract untraded = Page("UnTradeOrderQuery");
                 DataQueryAbstract revoked = Page("Revoked");
                 Click("TradeDetailQuery");
-                app.Invoke(() => orders.DataQuery());
-                app.Invoke(() => untraded.DataQuery());
-                app.Invoke(() => revoked.DataQuery());
-                Assert.True(AppFixture.WaitUntil(() => Cell(orders, "dgvOrder", "OrderNo", orderNo, "Status") != null
-                    && Cell(untraded, "dgvOrder", "OrderNo", orderNo, "Status") != null), "the order is not listed");
+                DataQueryAbstract[] pages = { orders, untraded, revoked };
+                app.Invoke(() =>
+                {
+                    foreach (DataQueryAbstract page in pages)
+                    {
+                        AppFixture.Field<DataGridView>(page, "dgvOrder").DataSource = null;
+                        page.DataQuery();
+                    }
+                });
+                // every page's answer is in before the report comes
+                Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => pages.All(page => AppFixture.Field<DataGridView>(page, "dgvOrder").DataSource != null))), "the pages were not filled");
+                Assert.True(Cell(orders, "dgvOrder", "OrderNo", orderNo, "Status") != null
+                    && Cell(untraded, "dgvOrder", "OrderNo", orderNo, "Status") != null, "the order is not listed");
                 Assert.NotEqual(Withdrawn(), Cell(orders, "dgvOrder", "OrderNo", orderNo, "Status"));
                 Assert.Null(Cell(revoked, "dgvOrder", "OrderNo", orderNo, "Status"));
 
