@@ -91,14 +91,21 @@ namespace DirectsellTradeView.Tests
             int before = Orders().Count(o => o.CommodityID == "A002" && o.OrderPrice == 2253);
 
             OrderConditionVO order = new OrderConditionVO { CommodityID = "A002", Price = 2253, Quantity = 1, BuySell = 1, OrderTransfer = 1, TransferMode = 1 };
+            // With the confirmation off, the order's answer goes to the status line (the console
+            // while the host is absent) instead of a message box.
+            TextWriter console = Console.Out;
+            StringWriter captured = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(captured));
             app.Form.BeginInvoke(new Action(() => AppFixture.Call(AppFixture.Field<OrderVertical>(app.Form, "orderV"), "Order", order)));
             try
             {
-                Assert.True(AppFixture.WaitUntil(() => Orders().Count(o => o.CommodityID == "A002" && o.OrderPrice == 2253) == before + 1));
+                Assert.True(AppFixture.WaitUntil(() => captured.ToString().Contains("type 1033 String: 下单成功")), "no answer on the status line");
+                Assert.Equal(before + 1, Orders().Count(o => o.CommodityID == "A002" && o.OrderPrice == 2253));
                 Assert.False(app.Invoke(() => Application.OpenForms.OfType<OrderMessageFrm>().Any(f => f.Visible)));
             }
             finally
             {
+                Console.SetOut(console);
                 // With the confirmation on, Order would wait in OrderMessageFrm.ShowDialog.
                 app.Invoke(() => Application.OpenForms.OfType<OrderMessageFrm>().ToList().ForEach(f => f.Close()));
             }

@@ -247,7 +247,7 @@ namespace DirectsellTradeView.Tests
             Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
             app.AnswerMessageBox(DialogResult.Cancel);
             Assert.Equal(1, Status(order));
-            Assert.Equal(false, app.Invoke(() => dgv.Rows[row].Cells[0].Value));
+            Assert.True(AppFixture.WaitUntil(() => Equals(false, app.Invoke(() => dgv.Rows[row].Cells[0].Value))), "the tick was not cleared");
         }
 
         [Fact]
