@@ -190,6 +190,24 @@ namespace DirectsellTradeView.Tests
         }
 
         [Fact]
+        public void MovingOffTheTotalsRowKeepsOneGridRowPerViewRow()
+        {
+            app.Place(AppFixture.UserID, "A001", 1, 91, 1);
+            app.Place(AppFixture.UserID, "A001", 1, 91, 1);
+            Key(Keys.R);
+            DataGridView dgv = Orders();
+            app.Invoke(() =>
+            {
+                dgv.CurrentCell = dgv.Rows[dgv.Rows.Count - 1].Cells["CommodityID"];
+                Assert.Equal(ResourceFields.Totalize, dgv.CurrentCell.Value);
+                dgv.CurrentCell = dgv.Rows[0].Cells["CommodityID"];
+                dgv.Refresh();
+            });
+            Assert.Equal(app.Invoke(() => ((System.Data.DataView)dgv.DataSource).Count), app.Invoke(() => dgv.Rows.Count));
+            Assert.Equal(ResourceFields.Totalize, Cell(dgv, app.Invoke(() => dgv.Rows.Count) - 1, "CommodityID"));
+        }
+
+        [Fact]
         public void FirmInfoShowsTheFundsTheServerComputedAndRefreshesOnRightClick()
         {
             Key(Keys.W);

@@ -139,6 +139,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                 rowView["FrozenQty"] = totalFrozenQty;
                 rowView["Margin"] = totalMargin;
                 rowView["HoldProfitLoss"] = totalHoldProfitLoss;
+                rowView.EndEdit();
             }
         }
 

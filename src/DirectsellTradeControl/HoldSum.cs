@@ -357,6 +357,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                 rowView["Margin"] = totalMargin;
                 rowView["NewPricePL"] = totalNewPricePL;
                 rowView["HoldProfitLoss"] = totalHoldProfitLoss;
+                rowView.EndEdit();
             }
         }
 

@@ -428,6 +428,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                 dvr["CommodityName"] = string.Format(DirectsellMemoryData.GetInstance().DirectsellResourceManager.GetString("TotalNum"), dataView.Count - 1);
                 dvr["OrderQuantity"] = numOrderQty;
                 dvr["BalanceQty"] = numBalanceQty;
+                dvr.EndEdit();
 
             }
         }

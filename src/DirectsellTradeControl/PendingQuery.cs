@@ -341,6 +341,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                 // of orders. For example, three orders give Count 4 and the text "共3条".
                 drv["CommodityName"] = "共" + (dataView.Count - 1) + "条";              
                 drv["PendingQuantity"] = totalInstrNum;
+                drv.EndEdit();
             }
 
         }

@@ -413,6 +413,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                 row["TradeFee"] = sumTradeFee.ToString("n");
                 row["TransferAddedTax"] = sumTransferAddedTax.ToString("n");
                 row["AddCommFee"] = sumAddCommFee.ToString("n");
+                row.EndEdit();
 
             }
         }

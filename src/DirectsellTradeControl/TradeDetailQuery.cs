@@ -404,6 +404,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                 // totals stay numeric, so these two cells of the totals row are text.
                 newRow["TransferPL"] = transferBreachPayment.ToString("n"); //设置合计列的值
                 newRow["TradeFee"] = tradingFee.ToString("n"); //设置合计列的值
+                newRow.EndEdit();
             }
         }
         #endregion

@@ -246,6 +246,7 @@ namespace DirectsellTradeView.DirectsellTradeControl {
                     newDr["OrderQty"] = orderQty;
                     newDr["OrderFee"] = orderFee;
                     newDr["TransferFee"] = transferFee;
+                    newDr.EndEdit();
                 }
 
             } catch (Exception) {
