@@ -19,9 +19,9 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void TheLayoutXmlSizesTheMainWindowsControls()
         {
-            Rectangle set = ControlsConfig.GetControlInfo("DirectsellModule/Config/DirectsellControlConfigAll.xml")["DirectsellTrade"]["btnSet"];
-            Assert.Equal(set, FormStyleConfig.controlStyleDic["DirectsellTrade"]["btnSet"]);
-            Assert.Equal(set.Size, app.Invoke(() => AppFixture.Field<Control>(app.Form, "btnSet").Size));
+            // <add key="btnSet" value="1214,4,60,24"/> in DirectsellControlConfigAll.xml
+            Assert.Equal(new Rectangle(1214, 4, 60, 24), FormStyleConfig.controlStyleDic["DirectsellTrade"]["btnSet"]);
+            Assert.Equal(new Size(60, 24), app.Invoke(() => AppFixture.Field<Control>(app.Form, "btnSet").Size));
         }
 
         [Fact]

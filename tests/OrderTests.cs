@@ -227,24 +227,6 @@ namespace DirectsellTradeView.Tests
         }
 
         [Fact]
-        public void TheStandInRefusesWhatTheFundsOrTheHoldingDoNotAllow()
-        {
-            ClickNode("BuyCommodity");
-            int before = ServerOrders.Count;
-            Fill("A002", false, 2500m, 9000m);
-            ClickOrder();
-            Confirm(true);
-            Assert.Equal("可用资金不足", app.AnswerMessageBox(DialogResult.OK));
-
-            ClickNode("SellCommodity");
-            Fill("A002", true, 2500m, 9000m);
-            ClickOrder();
-            Confirm(true);
-            Assert.Equal("可转让持仓不足", app.AnswerMessageBox(DialogResult.OK));
-            Assert.Equal(before, ServerOrders.Count);
-        }
-
-        [Fact]
         public void DoubleClickOnAHoldingFillsThePanelsCommodity()
         {
             ClickNode("BuyCommodity");

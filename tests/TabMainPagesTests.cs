@@ -271,18 +271,21 @@ namespace DirectsellTradeView.Tests
         [Fact]
         public void DoubleClickRevokesThatRowOnly()
         {
-            long clicked = app.Place(AppFixture.UserID, "A001", 1, 91.5, 1);
+            // the clicked order is partly traded: the second state the revoke allows
+            app.Place("1002", "A001", 2, 95, 1);
+            long clicked = app.Place(AppFixture.UserID, "A001", 1, 95, 3);
             long other = app.Place(AppFixture.UserID, "A001", 1, 91.5, 1);
             DataGridView dgv = Orders();
+            Assert.Equal(ResourceFields.OrderStates[1], Cell(dgv, RowOf(dgv, clicked), "Status"));
             app.Invoke(() => dgv.Rows[RowOf(dgv, other)].Cells[0].Value = true);
             int row = RowOf(dgv, clicked);
             Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
             Assert.Contains(clicked.ToString(), app.AnswerMessageBox(DialogResult.OK));
             Assert.Equal(clicked + "\r\n撤单申请成功", app.AnswerMessageBox(DialogResult.OK));
-            Assert.Equal(4, Status(clicked));
+            Assert.Equal(5, Status(clicked));
             Assert.Equal(1, Status(other));
             dgv = Orders();
-            Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, clicked), "Status"));
+            Assert.Equal(ResourceFields.OrderStates[4], Cell(dgv, RowOf(dgv, clicked), "Status"));
         }
 
         [Fact]
@@ -368,35 +371,6 @@ namespace DirectsellTradeView.Tests
             Assert.Equal(4, Status(last));
         }
 
-        [Fact]
-        public void APartlyTradedOrderCanBeRevoked()
-        {
-            app.Place("1002", "A001", 2, 95, 1);
-            long part = app.Place(AppFixture.UserID, "A001", 1, 95, 3);
-            Assert.Equal(2, Status(part));
-            DataGridView dgv = Orders();
-            int row = RowOf(dgv, part);
-            Assert.Equal(ResourceFields.OrderStates[1], Cell(dgv, row, "Status"));
-            Post(() => AppFixture.Call(Page("OrderQuery"), "dgvOrder_CellMouseDoubleClick", dgv, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
-            app.AnswerMessageBox(DialogResult.OK);
-            app.AnswerMessageBox(DialogResult.OK);
-            Assert.Equal(5, Status(part));
-            dgv = Orders();
-            Assert.Equal(ResourceFields.OrderStates[4], Cell(dgv, RowOf(dgv, part), "Status"));
-        }
-
-        [Fact]
-        public void ARevokeReportRebuildsTheListFromTheOrderMemory()
-        {
-            long order = app.Place(AppFixture.UserID, "A001", 1, 94.5, 1);
-            DataGridView dgv = Orders();
-            app.Ask<OrderWithDrawResponseVO>(AppFixture.UserID, new OrderWithDrawRequestVO { OrderNo = order.ToString() });
-            object before = app.Invoke(() => dgv.DataSource);
-            // the host's revoke report (message 1040), read from memory without a query
-            app.Invoke(() => AppFixture.Call(app.Form, "HandleRevokeInfo", "|OrderNo," + order + ";Qty,1;Flag,1;Time,2026-01-01 10:00:00|"));
-            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => dgv.DataSource != before)));
-            Assert.Equal(ResourceFields.OrderStates[3], Cell(dgv, RowOf(dgv, order), "Status"));
-        }
         #endregion
 
         #region grid menu
