@@ -9,8 +9,6 @@ using UtilCommon;
 using UtilLog.Enum;
 using DirectsellTradeView.Properties;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DirectsellTradeView.Tests")]
-
 namespace DirectsellTradeView
 {
     /// <summary>

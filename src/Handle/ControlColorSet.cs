@@ -13,7 +13,7 @@ namespace DirectsellTradeView.Handle
     /// Applies the SysColors theme to the custom controls; each overload sets only the properties
     /// shown and leaves the others as they are.
     /// </summary>
-    class ControlColorSet
+    static class ControlColorSet
     {
         internal static void SetColor(ZenvovelButton button)
         {
@@ -37,7 +37,7 @@ namespace DirectsellTradeView.Handle
 
         }
 
-        internal static void SetColor(ComboBoxEx combobox)
+        internal static void SetColor(this ComboBoxEx combobox)
         {
             // DrawMode is set to Normal before the colours, so items are drawn by the system
             // rather than by owner-draw code.
@@ -77,7 +77,7 @@ namespace DirectsellTradeView.Handle
             tabControl.TabTitleSplitColor = SYSCommon.Library.SysColors.TabHeaderSplitColor;
         }
 
-        internal static void SetColor(MyTextBox myTextBox)
+        internal static void SetColor(this MyTextBox myTextBox)
         {
             myTextBox.BorderStyle = BorderStyle.FixedSingle;
             myTextBox.BackColor = SYSCommon.Library.SysColors.TextBoxBackColor;
@@ -89,7 +89,7 @@ namespace DirectsellTradeView.Handle
         /// A plain TextBox has no BorderColor, so only the border style, back colour and text
         /// colour are set.
         /// </summary>
-        internal static void SetColor(TextBox myTextBox)
+        internal static void SetColor(this TextBox myTextBox)
         {
             myTextBox.BorderStyle = BorderStyle.FixedSingle;
             myTextBox.BackColor = SYSCommon.Library.SysColors.TextBoxBackColor;
@@ -117,7 +117,7 @@ namespace DirectsellTradeView.Handle
             button.FlatAppearance.MouseOverBackColor = SYSCommon.Library.SysColors.SureButtonMouseMoveColor;
         }
 
-        internal static void SetSureButtonColor(ZenvovelButton button)
+        internal static void SetSureButtonColor(this ZenvovelButton button)
         {
             button.BackColor = SYSCommon.Library.SysColors.SureButtonBackColor;
             button.ForeColor = SYSCommon.Library.SysColors.ButtonForeColor;
@@ -131,7 +131,7 @@ namespace DirectsellTradeView.Handle
             button.FlatAppearance.MouseOverBackColor = SYSCommon.Library.SysColors.CancelButtonMouseMoveColor;
         }
 
-        internal static void SetCancelButtonColor(ZenvovelButton button)
+        internal static void SetCancelButtonColor(this ZenvovelButton button)
         {
             button.BackColor = SYSCommon.Library.SysColors.CancelButtonBackColor;
             button.ForeColor = SYSCommon.Library.SysColors.ButtonForeColor;

@@ -111,12 +111,12 @@ namespace DirectsellTradeView.OperateDialogForm
             radioB.ForeColor = SYSCommon.Library.SysColors.ForeColor;
             radioS.ForeColor = SYSCommon.Library.SysColors.ForeColor;
 
-            ControlColorSet.SetColor(cboCommodityID);
-            ControlColorSet.SetSureButtonColor(btnOK);
-            ControlColorSet.SetCancelButtonColor(btnCancel);
-            ControlColorSet.SetColor(tbNumValue);
-            ControlColorSet.SetColor(tbDidingQty);
-            ControlColorSet.SetColor(tbPremValue);
+            cboCommodityID.SetColor();
+            btnOK.SetSureButtonColor();
+            btnCancel.SetCancelButtonColor();
+            tbNumValue.SetColor();
+            tbDidingQty.SetColor();
+            tbPremValue.SetColor();
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue.Name = "txtPropID" + count.ToString();
                     labValue.Location = new Point(x + lab.Width + offset, y);
                     labValue.Size = new Size(labWidth, height);
-                    ControlColorSet.SetColor(labValue);
+                    labValue.SetColor();
                     labValue.Text = breedPropResultCollectionVO[count].PropertyID;
                     labValue.ReadOnly = true;
                     ControlList.Add(labValue);
@@ -231,7 +231,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue1.Name = "txtPropName" + count.ToString();
                     labValue1.Location = new Point(x + lab1.Width + offset, y);
                     labValue1.Size = new Size(labWidth, height);
-                    ControlColorSet.SetColor(labValue1);
+                    labValue1.SetColor();
                     labValue1.ReadOnly = true;
                     labValue1.Text = breedPropResultCollectionVO[count].PropertyName;
                     ControlList.Add(labValue1);
@@ -251,7 +251,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue2.Name = "txSortID" + count.ToString();
                     labValue2.Location = new Point(x + lab2.Width + offset, y);
                     labValue2.Size = new Size(labWidth, height);
-                    ControlColorSet.SetColor(labValue2);
+                    labValue2.SetColor();
                     labValue2.Text = breedPropResultCollectionVO[count].SortNO;
                     labValue2.ReadOnly = true;
                     ControlList.Add(labValue2);
@@ -271,7 +271,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue3.Name = "comPropertyValue" + count.ToString();
                     labValue3.Location = new Point(x + lab3.Width + offset, y);
                     labValue3.Size = new Size(labWidth, height);
-                    ControlColorSet.SetColor(labValue3);
+                    labValue3.SetColor();
                     labValue3.DropDownStyle = ComboBoxStyle.DropDownList;
                     if (breedPropResultCollectionVO[count].PropertyValueType == 0)
                     {
@@ -304,7 +304,7 @@ namespace DirectsellTradeView.OperateDialogForm
                         labValue4.Name = "txPropValue" + count.ToString();
                         labValue4.Location = new Point(x + lab4.Width + offset, y);
                         labValue4.Size = new Size(labWidth, height);
-                        ControlColorSet.SetColor(labValue4);
+                        labValue4.SetColor();
                         ControlList.Add(labValue4);
                         pnlProp.Controls.Add(labValue4);
 
@@ -316,7 +316,7 @@ namespace DirectsellTradeView.OperateDialogForm
                         labValue4.Location = new Point(x + lab4.Width + offset, y);
                         labValue4.Size = new Size(labWidth, height);
                         labValue4.DropDownStyle = ComboBoxStyle.DropDownList;
-                        ControlColorSet.SetColor(labValue4);
+                        labValue4.SetColor();
                         foreach (KeyValueVO keyValueVO in breedPropResultCollectionVO[count].KeyValue.KeyValueVOList)
                         {
                             labValue4.Items.Add(keyValueVO.Value);
@@ -341,7 +341,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue5.Name = "txClassifyID" + count.ToString();
                     labValue5.Location = new Point(x + lab5.Width + offset, y);
                     labValue5.Size = new Size(labWidth, height);
-                    ControlColorSet.SetColor(labValue5);
+                    labValue5.SetColor();
                     labValue5.Text = breedPropResultCollectionVO[count].PropertyValueClassifyID;
                     labValue5.ReadOnly = true;
                     ControlList.Add(labValue5);
@@ -362,7 +362,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue6.Location = new Point(x + lab6.Width + offset, y);
                     labValue6.Size = new Size(labWidth, height);
                     labValue6.DropDownStyle = ComboBoxStyle.DropDownList;
-                    ControlColorSet.SetColor(labValue6);
+                    labValue6.SetColor();
                     labValue6.Items.Add("是");
                     labValue6.Items.Add("否");
                    
@@ -421,7 +421,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue.Name = "txtPropID" + count.ToString();
                     labValue.Location = new Point(x + lab.Width + offset, y);
                     labValue.Size = new Size(labWidth, height);
-                    ControlColorSet.SetColor(labValue);
+                    labValue.SetColor();
                     labValue.Text = breedPropResultCollectionVO[count].PropertyID;
                     labValue.ReadOnly = true;
                     labValue.Visible = false;
@@ -441,7 +441,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue1.Name = "txtPropName" + count.ToString();
                     labValue1.Location = new Point(x + lab1.Width + offset, y);
                     labValue1.Size = new Size(labWidth, height);
-                    ControlColorSet.SetColor(labValue1);
+                    labValue1.SetColor();
                     labValue1.ReadOnly = true;
                     labValue1.Text = breedPropResultCollectionVO[count].PropertyName;
                     ControlList.Add(labValue1);
@@ -461,7 +461,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue2.Name = "txSortID" + count.ToString();
                     labValue2.Location = new Point(x + lab2.Width + offset, y);
                     labValue2.Size = new Size(labWidth, height);
-                    ControlColorSet.SetColor(labValue2);
+                    labValue2.SetColor();
                     labValue2.Text = breedPropResultCollectionVO[count].SortNO;
                     labValue2.ReadOnly = true;
                     labValue2.Visible = false;
@@ -482,7 +482,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue3.Name = "comPropertyValue" + count.ToString();
                     labValue3.Location = new Point(x + lab3.Width + offset, y);
                     labValue3.Size = new Size(labWidth, height);
-                    ControlColorSet.SetColor(labValue3);
+                    labValue3.SetColor();
                     labValue3.DropDownStyle = ComboBoxStyle.DropDownList;
                     if (breedPropResultCollectionVO[count].PropertyValueType == 0)
                     {
@@ -523,7 +523,7 @@ namespace DirectsellTradeView.OperateDialogForm
                         labValue4.Name = "txPropValue" + count.ToString();
                         labValue4.Location = new Point(x + lab4.Width + offset, y);
                         labValue4.Size = new Size(labWidth, height);
-                        ControlColorSet.SetColor(labValue4);
+                        labValue4.SetColor();
                         ControlList.Add(labValue4);
                         pnlProp.Controls.Add(labValue4);
                     }
@@ -534,7 +534,7 @@ namespace DirectsellTradeView.OperateDialogForm
                         labValue4.Location = new Point(x + lab4.Width + offset, y);
                         labValue4.Size = new Size(labWidth, height);
                         labValue4.DropDownStyle = ComboBoxStyle.DropDownList;
-                        ControlColorSet.SetColor(labValue4);
+                        labValue4.SetColor();
                         foreach (KeyValueVO keyValueVO in breedPropResultCollectionVO[count].KeyValue.KeyValueVOList)
                         {
                             labValue4.Items.Add(keyValueVO.Value);
@@ -558,7 +558,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue5.Name = "txClassifyID" + count.ToString();
                     labValue5.Location = new Point(x + lab5.Width + offset, y);
                     labValue5.Size = new Size(labWidth, height);
-                    ControlColorSet.SetColor(labValue5);
+                    labValue5.SetColor();
                     labValue5.Text = breedPropResultCollectionVO[count].PropertyValueClassifyID;
                     labValue5.ReadOnly = true;
                     labValue5.Visible = false;
@@ -579,7 +579,7 @@ namespace DirectsellTradeView.OperateDialogForm
                     labValue6.Location = new Point(x + lab6.Width + offset, y);
                     labValue6.Size = new Size(labWidth, height);
                     labValue6.DropDownStyle = ComboBoxStyle.DropDownList;
-                    ControlColorSet.SetColor(labValue6);
+                    labValue6.SetColor();
                     labValue6.Items.Add("是");
                     labValue6.Items.Add("否");
                     // This hidden combo always stays on "是", so on submit every property built
