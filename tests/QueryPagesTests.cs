@@ -198,10 +198,19 @@ namespace DirectsellTradeView.Tests
             }
             Dictionary<string, DataRow> rows = Rows(page, "PendingNo");
             Same(orders.Select(o => o.OrderNo), rows);
-            OrderResultCollectionVO mine = orders.First(o => o.OrderNo == pending);
-            Assert.Equal(mine.OrderPrice, rows[pending.ToString()]["PendingPrice"]);
-            Assert.Equal(mine.OrderQuantity, rows[pending.ToString()]["PendingQuantity"]);
-            Assert.Equal(ResourceFields.OrderStates[mine.Status - 1], rows[pending.ToString()]["Status"]);
+            foreach (OrderResultCollectionVO order in orders)
+            {
+                DataRow row = rows[order.OrderNo.ToString()];
+                Assert.Equal(order.OrderPrice, row["PendingPrice"]);
+                Assert.Equal(order.OrderQuantity, row["PendingQuantity"]);
+                Assert.Equal(order.BalanceQty, row["BalanceQty"]);
+                Assert.Equal(ResourceFields.OrderStates[order.Status - 1], row["Status"]);
+            }
+            // The seed's pending orders of A001: a buy of 10 that rests, a sell of 10 that 1002's seeded buy took 4 of.
+            Assert.Equal(ResourceFields.OrderStates[0], rows[orders.Single(o => o.CommodityID == "A001" && o.BuySell == 1).OrderNo.ToString()]["Status"]);
+            DataRow taken = rows[orders.Single(o => o.CommodityID == "A001" && o.BuySell == 2).OrderNo.ToString()];
+            Assert.Equal(ResourceFields.OrderStates[1], taken["Status"]);
+            Assert.Equal(6L, taken["BalanceQty"]);
         }
 
         [Fact]
@@ -271,12 +280,20 @@ namespace DirectsellTradeView.Tests
             DataQueryAbstract page = Fill("PendingTradeDetailQuery");
             Dictionary<string, DataRow> rows = Rows(page, "TradeNo");
             Same(trades.Select(t => t.TradeNo), rows);
-            TradeDetailResultCollectionVO mine = trades.First(t => t.OrderNo == pending);
-            DataRow row = rows[mine.TradeNo.ToString()];
-            Assert.Equal(pending, row["PendingNo"]);
-            Assert.Equal(mine.PendingOrderNo, row["OrderNo"]);
-            Assert.Equal(Other, row["TradeUserID"]);
-            Assert.Equal(mine.TradeQty, row["TradeQuantity"]);
+            Assert.Contains(trades, t => t.OrderNo == pending);
+            foreach (TradeDetailResultCollectionVO trade in trades)
+            {
+                DataRow row = rows[trade.TradeNo.ToString()];
+                Assert.Equal(trade.OrderNo, row["PendingNo"]);
+                Assert.Equal(trade.PendingOrderNo, row["OrderNo"]);
+                Assert.Equal(Other, row["TradeUserID"]);
+                Assert.Equal(trade.TradeQty, row["TradeQuantity"]);
+            }
+            // The seed's trade: 1002's buy took 4 of the user's pending sell of A001 at 100.
+            DataRow seeded = rows[trades.Single(t => t.CommodityID == "A001").TradeNo.ToString()];
+            Assert.Equal(app.ServerOrders().Single(o => o.OrderType == 2 && o.CommodityID == "A001" && o.BuySell == 2).OrderNo, seeded["PendingNo"]);
+            Assert.Equal(4L, seeded["TradeQuantity"]);
+            Assert.Equal(100d, seeded["TradePrice"]);
 
             Select(page, "cboOL", 2);
             try

@@ -214,7 +214,7 @@ namespace DirectsellServer
                     OrderTransfer = (short)Num(e, "OrderTransfer", 1),
                     Price = Num(e, "Price"),
                     Quantity = (long)Num(e, "Qty"),
-                    OrderType = 1
+                    OrderType = (short)Num(e, "OrderType", 1)
                 });
                 if (placed.Result.RetCode < 0)
                     Console.WriteLine("[Exchange] seed order refused: " + placed.Result.RetMessage);
