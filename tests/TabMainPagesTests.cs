@@ -216,6 +216,11 @@ namespace DirectsellTradeView.Tests
             Assert.Equal(funds.CurRealFund.ToString(), shown[text.GetString("CurRealFund")]);
             Assert.Equal(funds.InitBalanceFunds.ToString(), shown[text.GetString("InitBalanceFunds")]);
             Assert.NotEqual("0", funds.OrderFrozenFund.ToString());
+            Assert.Equal(funds.DrawFund.ToString(), shown[text.GetString("DrawFund")]);
+            Assert.NotEqual(0, funds.DrawFund);
+            // As 1001's seed entry has them.
+            Assert.Equal("20000", shown[text.GetString("ClassifiedFund")]);
+            Assert.Equal("50000", shown[text.GetString("ImpawnFund")]);
             Assert.Equal(3, app.Invoke(() => AppFixture.Field<TabControl>(app.Form.dataOrderQueryWindows["BuyCommodity"], "tabControl").SelectedIndex));
         }
         #endregion

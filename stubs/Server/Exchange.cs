@@ -28,6 +28,7 @@ namespace DirectsellServer
             /// <summary>Cash: the initial balance plus realized profit or loss, less fees.</summary>
             public double Balance;
             public double YesterdayMargin;
+            public double ClassifiedFund, ImpawnFund;
             public List<string> DirectfirmCommodities = new List<string>();
         }
 
@@ -153,7 +154,8 @@ namespace DirectsellServer
             SystemStatus = (short)Num(market, "SystemStatus");
             foreach (XElement e in root.Elements("Firm"))
             {
-                Firm firm = new Firm { ID = Text(e, "ID"), Password = Text(e, "Password"), InitBalance = Num(e, "Funds") };
+                Firm firm = new Firm { ID = Text(e, "ID"), Password = Text(e, "Password"), InitBalance = Num(e, "Funds"),
+                    ClassifiedFund = Num(e, "ClassifiedFund"), ImpawnFund = Num(e, "ImpawnFund") };
                 firm.Balance = firm.InitBalance;
                 string direct = Text(e, "DirectfirmCommodities");
                 if (!string.IsNullOrEmpty(direct))
@@ -415,6 +417,10 @@ namespace DirectsellServer
                 CurrentBalanceFunds = firm.Balance,
                 CurrentCapital = firm.Balance + holdPL,
                 CurRealFund = RealFund(firmID),
+                ClassifiedFund = firm.ClassifiedFund,
+                // What may be drawn: the cash, or the equity when holdings lose, less margin and frozen funds.
+                DrawFund = Math.Min(firm.Balance, firm.Balance + holdPL) - Margin(firmID) - Frozen(firmID),
+                ImpawnFund = firm.ImpawnFund,
                 OrderFrozenFund = Frozen(firmID),
                 CurDayMargin = Margin(firmID),
                 YesterdayMargin = firm.YesterdayMargin,
