@@ -214,6 +214,28 @@ namespace DirectsellTradeView.Tests
         }
 
         [Fact]
+        public void ACodeTypedKeyByKeyStaysAsTypedAndTheCommodityIsTaken()
+        {
+            ClickNode("BuyCommodity");
+            ComboBox code = app.Invoke(() => AppFixture.Field<ComboBox>(Panel, "cboCommodityID"));
+            app.Invoke(() =>
+            {
+                code.Text = "A001";
+                code.Focus();
+                code.SelectedIndex = -1;
+            });
+            // Key down, character and key up for each key, as the keyboard delivers them.
+            foreach (char key in "A002")
+                app.Invoke(() =>
+                {
+                    foreach (int msg in new[] { 0x100, 0x102, 0x101 })
+                        AppFixture.Call(code, "WndProc", Message.Create(code.Handle, msg, (IntPtr)key, IntPtr.Zero));
+                });
+            Assert.Equal("A002", app.Invoke(() => code.Text));
+            Assert.Equal("红木", app.Invoke(() => AppFixture.Field<ComboBox>(Panel, "cboCommodityName").Text));
+        }
+
+        [Fact]
         public void NoInTheConfirmationSendsNothing()
         {
             ClickNode("BuyCommodity");

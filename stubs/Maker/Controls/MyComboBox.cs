@@ -28,6 +28,9 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
         /// <summary>The list was opened on the typed text (not by its arrow) and no item was picked since.</summary>
         private bool filtering;
 
+        /// <summary>Set while the list is opened on the typed text: the box's passing texts reach no handler.</summary>
+        private bool opening;
+
         /// <summary>True while the list opened on the typed text is shown.</summary>
         public bool FilterVisible()
         {
@@ -36,6 +39,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
 
         protected override void OnTextChanged(EventArgs e)
         {
+            if (opening)
+                return;
             if (firstTextChange)
             {
                 firstTextChange = false;
@@ -43,9 +48,16 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
             else if (Focused && DropDownStyle != ComboBoxStyle.DropDownList && Text.Length > 0
                 && FindStringExact(Text) < 0 && FindString(Text) >= 0 && !DroppedDown)
             {
+                // Mono fills the box with the first matching item when its list opens on a text,
+                // so the list is opened on an empty box and the typed text put back.
+                string typed = Text;
                 int caret = SelectionStart;
                 filtering = true;
+                opening = true;
+                Text = "";
                 DroppedDown = true;
+                Text = typed;
+                opening = false;
                 Select(caret, 0);
             }
             base.OnTextChanged(e);
