@@ -65,6 +65,24 @@ namespace DirectsellTradeView.Tests
         }
 
         [Fact]
+        public void ACodeTypedKeyByKeyTakesItsNameWhenEnterClosesTheList()
+        {
+            OpenPanel();
+            LockWarehouse panel = Panel();
+            ComboBox code = app.Invoke(() => AppFixture.Field<ComboBox>(panel, "cboCommodityID"));
+            app.Invoke(() => code.Focus());
+            // Key down, character and key up for each key, as the keyboard delivers them; Enter picks from the open list.
+            foreach (char key in "A002\r")
+                app.Invoke(() =>
+                {
+                    foreach (int msg in key == '\r' ? new[] { 0x100, 0x101 } : new[] { 0x100, 0x102, 0x101 })
+                        AppFixture.Call(code, "WndProc", Message.Create(code.Handle, msg, (IntPtr)key, IntPtr.Zero));
+                });
+            Assert.Equal("A002", app.Invoke(() => code.Text));
+            Assert.Equal("红木", app.Invoke(() => AppFixture.Field<ComboBox>(panel, "cboCommodityName").Text));
+        }
+
+        [Fact]
         public void ZeroQuantityGoesToTheStatusLineWithoutRequest()
         {
             OpenPanel();

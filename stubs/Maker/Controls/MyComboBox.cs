@@ -65,8 +65,12 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            bool filtered = filtering;
             filtering = false;
             base.OnSelectedIndexChanged(e);
+            // A pick from the list opened on the typed text reaches the handlers that waited for it.
+            if (filtered)
+                base.OnTextChanged(EventArgs.Empty);
         }
 
         protected override void OnDropDownClosed(EventArgs e)
