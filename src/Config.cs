@@ -19,10 +19,10 @@ namespace DirectsellTradeView
         public static int FirmInfoRefreshTime = 2000;
         public static double SysStatusRefreshTime = 60000;
         /// <summary>
-        /// This default is in seconds, but a value read from the file is multiplied by 1000. For
-        /// example, a configured 5 becomes 5000, so the unit depends on whether the file sets it.
+        /// This default is in milliseconds, like a value read from the file, which is multiplied by 1000. For
+        /// example, a configured 5 becomes 5000, so the unit is the same whether or not the file sets it.
         /// </summary>
-        public static int RefreshTime = 5;
+        public static int RefreshTime = 5000;
         public static string modlueNO;
 
         /// <summary>
