@@ -108,10 +108,13 @@ namespace DirectsellTradeView.DialogForm
             {
                 lbBuySellValue.Text = "买转让";
             }
-            // Indexes the collection directly, so this throws if the id is missing, even though
-            // the name lookup above allows for that case.
-            this.SetDecimalPlace(numPrice, CommodityCollectionHandle.GetCommodityCollection()[id].MinPriceMove.ToString());
-            numNum.Increment = CommodityCollectionHandle.GetCommodityCollection()[id].MinQuantityMove;
+            // Decimal places and quantity step are taken from the collection only when the id is
+            // present, as in the name lookup above.
+            if (CommodityCollectionHandle.GetCommodityCollection() != null && CommodityCollectionHandle.GetCommodityCollection().ContainsKey(id))
+            {
+                this.SetDecimalPlace(numPrice, CommodityCollectionHandle.GetCommodityCollection()[id].MinPriceMove.ToString());
+                numNum.Increment = CommodityCollectionHandle.GetCommodityCollection()[id].MinQuantityMove;
+            }
             // qty is a count of minimum lots, so it is multiplied by the step. Example: qty 3 with
             // step 10 gives 30.
             numNum.Value = qty * numNum.Increment;
@@ -307,9 +310,9 @@ namespace DirectsellTradeView.DialogForm
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // A null result here makes IsDataValidate throw when it reads the limits.
+            // A null result here means no order is placed.
             CommodityResultCollectionVO commodityInfo = GetCommodityInfoByID(commodityID);
-            if (this.IsDataValidate(commodityInfo))
+            if (commodityInfo != null && this.IsDataValidate(commodityInfo))
             {
                 OrderConditionVO ordervo = new OrderConditionVO();
                 ordervo.OrderType = 1; //1:普通下单
