@@ -488,14 +488,14 @@ namespace DirectsellTradeView.DirectsellOperateControl
             // any other column, or on a header (index -1), does nothing.
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == (this.dgvBillList.Columns.Count -2))
             {
-                // Reads from the DataView's underlying table, using the grid row index as the
-                // table row index.
+                // Reads the clicked row through its bound DataRowView, so the view's sort order
+                // is respected.
                 DataTable _dt = (this.dgvBillList.DataSource as DataView).Table;
                 // Guards against a row index beyond the table, for example after the data was
                 // rebound.
                 if (_dt.Rows.Count > e.RowIndex)
                 {
-                    string detailInfo = _dt.Rows[e.RowIndex]["BillPropertyListDetail"].ToString();
+                    string detailInfo = ((DataRowView)this.dgvBillList.Rows[e.RowIndex].DataBoundItem)["BillPropertyListDetail"].ToString();
                     if (!string.IsNullOrEmpty(detailInfo))
                     {
                         // Unpacks the "key,value;key,value" string built in
