@@ -179,10 +179,9 @@ namespace DirectsellTradeView.DirectsellOperateControl
                 // which reloads the list right away.
                 if (((e.ColumnIndex >= 0) && (e.RowIndex >= 0)) && (e.ColumnIndex == (this.dgvDirectsellCommodityQuery.Columns.Count - 1)))
                 {
-                    // The row index is applied to the view's underlying Table, not to the view
-                    // itself, so it matches the clicked row only while the view is neither sorted
-                    // nor filtered.
-                    DataRow rows = (this.dgvDirectsellCommodityQuery.DataSource as DataView).Table.Rows[e.RowIndex];
+                    // The row index is applied to the view itself, so it matches the clicked row
+                    // even while the view is sorted or filtered.
+                    DataRow rows = (this.dgvDirectsellCommodityQuery.DataSource as DataView)[e.RowIndex].Row;
                     if (new DirectsellTradeView.OperateDialogForm.DirectsellDelistOrder(base.mebsTrade, rows).ShowDialog() == DialogResult.OK)
                     {
                         base.mebsTrade.dataOperatorQueryWindows["DirectsellDeliveryCommDataQuery"].LastFreshTime = DateTime.MinValue;
@@ -193,7 +192,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
                 // the order, so nothing is refreshed afterwards.
                 if (((e.ColumnIndex >= 0) && (e.RowIndex >= 0)) && (e.ColumnIndex == (this.dgvDirectsellCommodityQuery.Columns.Count - 2)))
                 {
-                    DataRow row2 = (this.dgvDirectsellCommodityQuery.DataSource as DataView).Table.Rows[e.RowIndex];
+                    DataRow row2 = (this.dgvDirectsellCommodityQuery.DataSource as DataView)[e.RowIndex].Row;
                     new DirectsellTradeView.OperateDialogForm.DirectsellDlvrProp(base.mebsTrade, row2).ShowDialog();
                 }
             }
