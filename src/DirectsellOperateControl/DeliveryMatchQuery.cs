@@ -244,9 +244,9 @@ namespace DirectsellTradeView.DirectsellOperateControl
                 {
                     DataView dvQueryResultView = dgvDirectsellMatchQuery.DataSource as DataView;
                     DataTable dtDirectsellDeliveryData = dvQueryResultView.Table;
-                    // The row is taken from the underlying table by the grid row index. This
-                    // matches only while the view's sort and filter keep the table order.
-                    DataRow row = dtDirectsellDeliveryData.Rows[e.RowIndex];
+                    // The row is taken from the bound view by the grid row index, so the view's
+                    // sort and filter are followed.
+                    DataRow row = dvQueryResultView[e.RowIndex].Row;
                     DirectsellDlvrMatchDetail matchDetail = new DirectsellDlvrMatchDetail(mebsTrade, row["MatchID"].ToString(), row["DeliveryWay"].ToString());
                     matchDetail.ShowDialog();
                 }
