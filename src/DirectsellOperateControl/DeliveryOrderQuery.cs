@@ -399,7 +399,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
                 // one order.
                 if ((e.ColumnIndex >= 0) && (e.RowIndex >= 0) && e.ColumnIndex == (dgvDeliveryQuery.Columns.Count - 1))
                 {
-                    DataRow row = ((dgvDeliveryQuery.DataSource as DataView).Table).Rows[e.RowIndex];
+                    DataRow row = (dgvDeliveryQuery.DataSource as DataView)[e.RowIndex].Row;
                     // The State cell holds the display text from ResourceFields, not the numeric
                     // code. That is why the comparison is made against the resource strings.
                     if (row["State"].ToString() == ResourceFields.DeliveryOrderState[(int)DeliveryOrderState.PARTTRADE] || row["State"].ToString() == ResourceFields.DeliveryOrderState[(int)DeliveryOrderState.WAITING])
@@ -422,7 +422,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
                 // dialog modally.
                 if ((e.ColumnIndex >= 0) && (e.RowIndex >= 0) && e.ColumnIndex == (dgvDeliveryQuery.Columns.Count - 2))
                 {
-                    DataRow row = ((dgvDeliveryQuery.DataSource as DataView).Table).Rows[e.RowIndex];
+                    DataRow row = (dgvDeliveryQuery.DataSource as DataView)[e.RowIndex].Row;
                     DirectsellDlvrProp curDgvDeliveryMiddlePop = new DirectsellDlvrProp(mebsTrade, row);
                     curDgvDeliveryMiddlePop.ShowDialog();
                 }
