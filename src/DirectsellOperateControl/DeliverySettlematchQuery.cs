@@ -700,28 +700,26 @@ namespace DirectsellTradeView.DirectsellOperateControl
             #region 仓单查看跳转,弹框显示仓单详情
             // The receipt column is found by counting from the right end of the grid, so adding,
             // removing or reordering trailing columns moves the clickable column. The split point
-            // uses the width of the last column, not the width of the clicked column.
+            // uses the width of the clicked column.
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == dgvDeliveryQuery.Columns.Count - 10)
             {
-                // The row index is used on the underlying table, not on the view. Once the view is
-                // sorted or filtered, dt.Rows[e.RowIndex] can be a different row from the one on
-                // screen, and the single-receipt branch below reads the displayed cell instead.
+                // Both branches below read the displayed cell of the clicked row, so sorting or
+                // filtering the view does not change which record is used.
                 DataTable dt = (dgvDeliveryQuery.DataSource as DataView).Table;
                 string godown = dgvDeliveryQuery.Rows[e.RowIndex].Cells["Godown"].Value.ToString();
-                int x = dgvDeliveryQuery.Columns[dgvDeliveryQuery.ColumnCount - 1].Width;
+                int x = dgvDeliveryQuery.Columns[e.ColumnIndex].Width;
 
                 string billID = "";
                 if (dt.Rows.Count > e.RowIndex)
                 {
-                    string godown1 = dt.Rows[e.RowIndex]["Godown"].ToString();
                     // A value containing a comma holds two receipt IDs joined in
                     // GetDirectsellDeliveryData, in the order Diding then Normal. The left half of
                     // the cell opens the first ID and the right half opens the second.
-                    if (godown1.Contains(","))
+                    if (godown.Contains(","))
                     {
                         if (e.X < x / 2)
                         {
-                            billID = godown1.Split(',')[0];
+                            billID = godown.Split(',')[0];
                             DeliveryBillQueryConditionVO queryVO = new DeliveryBillQueryConditionVO();
                             queryVO.billID = billID;
                             WaitCallback cb = new WaitCallback(DeliveryBillQueryCallbackCallback);
@@ -730,7 +728,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
                         }
                         else
                         {
-                            billID = godown1.Split(',')[1];
+                            billID = godown.Split(',')[1];
                             DeliveryBillQueryConditionVO queryVO = new DeliveryBillQueryConditionVO();
                             queryVO.billID = billID;
                             WaitCallback cb = new WaitCallback(DeliveryBillQueryCallbackCallback);
