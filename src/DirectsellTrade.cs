@@ -323,7 +323,7 @@ namespace DirectsellTradeView
             // The tab control stays disabled until AddFormsAsync reaches its last line. If
             // anything in that method throws, the tabs stay disabled.
             tabControl.Enabled = false;
-            Thread formThread = new Thread(new ThreadStart(InitFormAsync));
+            Thread formThread = new Thread(new ThreadStart(() => { initThread.Join(); InitFormAsync(); }));
             formThread.Start();
         }
 
