@@ -392,7 +392,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     }
                     else
                     {
-                        row["ProjectL"] = firmInfoTextList[i * firmInfoColumnCount].ToString();
+                        row["ProjectL"] = firmInfoTextList[i * firmInfoColumnCount] ?? "";
                     }
                     if (i * firmInfoColumnCount >= firmInfoItemList.Count)
                     {
@@ -408,7 +408,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     }
                     else
                     {
-                        row["ProjectR"] = firmInfoTextList[i * firmInfoColumnCount + 1].ToString();
+                        row["ProjectR"] = firmInfoTextList[i * firmInfoColumnCount + 1] ?? "";
                     }
                     if (i * firmInfoColumnCount + 1 >= firmInfoItemList.Count)
                     {
@@ -424,7 +424,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     }
                     else
                     {
-                        row["ProjectT"] = firmInfoTextList[i * firmInfoColumnCount + 2].ToString();
+                        row["ProjectT"] = firmInfoTextList[i * firmInfoColumnCount + 2] ?? "";
                     }
                     if (i * firmInfoColumnCount + 2 >= firmInfoItemList.Count)
                     {
