@@ -256,8 +256,8 @@ namespace DirectsellTradeView.DirectsellTradeControl
             }
 
             List<OrderConditionVO> conditionList = new List<OrderConditionVO>();
-            // orderList is cleared here and read later by the asynchronous callback, so it must
-            // not be changed while a send is pending.
+            // orderList is cleared here and copied when the send starts, so the asynchronous
+            // callback reads the IDs of its own send.
             orderList.Clear();
             for (int i = 0; i < dgvPreDelegate.Rows.Count; i++)
             {
@@ -327,7 +327,8 @@ namespace DirectsellTradeView.DirectsellTradeControl
 
         private void OrderPre(List<OrderConditionVO> conditionList)
         {
-            WaitCallback cb = new WaitCallback(PreOrderCallback);
+            List<long> sentOrders = new List<long>(orderList);
+            WaitCallback cb = new WaitCallback(o => PreOrderCallback(new object[] { o, sentOrders }));
             this.orderPreService.OrderByAsync(conditionList, cb);
         }
         private void PreOrderCallback(object o)
@@ -340,7 +341,9 @@ namespace DirectsellTradeView.DirectsellTradeControl
 
         private void GetPreOrderResult(object o)
         {
-            List<OrderResponseVO> responseVOList = o as List<OrderResponseVO>;
+            object[] args = (object[])o;
+            List<OrderResponseVO> responseVOList = args[0] as List<OrderResponseVO>;
+            List<long> orderList = (List<long>)args[1];
             // A null or empty result is reported as a network timeout, not as a failure of each
             // order, and nothing is deleted.
             if (responseVOList == null || responseVOList.Count == 0)
