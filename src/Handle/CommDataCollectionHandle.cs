@@ -49,16 +49,15 @@ namespace DirectsellTradeView.Handle
                 throw new ArgumentNullException("");
             }
 
-            // The lookup uses the current user ID, not the userID argument; the argument is only
-            // checked for null or empty.
-            if (DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(CommonMemoryData.GetInstance().CurUserID) == false)
+            // The lookup uses the userID argument, which must not be null or empty.
+            if (DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID) == false)
             {
                 // Returns null both when the user has no entry and when no CommData has been
                 // stored.
                 return null;
             }
 
-            UserDataVO curUserData = (UserDataVO)DirectsellMemoryData.GetInstance().HtUserDataInfo[CommonMemoryData.GetInstance().CurUserID];
+            UserDataVO curUserData = (UserDataVO)DirectsellMemoryData.GetInstance().HtUserDataInfo[userID];
             object commData = null;
             if (curUserData.HtDataInfo.ContainsKey(EUserDataName.CommData))
             {
