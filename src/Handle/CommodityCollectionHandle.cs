@@ -64,12 +64,12 @@ namespace DirectsellTradeView.Handle
                 return null;
             }
 
-            if (DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(CommonMemoryData.GetInstance().CurUserID) == false)
+            if (DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID) == false)
             {
                 return null;
             }
 
-            UserDataVO curUserData = (UserDataVO)DirectsellMemoryData.GetInstance().HtUserDataInfo[CommonMemoryData.GetInstance().CurUserID];
+            UserDataVO curUserData = (UserDataVO)DirectsellMemoryData.GetInstance().HtUserDataInfo[userID];
             // When the user entry exists but no commodities are stored, an empty dictionary is
             // returned instead of null.
             Dictionary<string, DirectsellTradeResultCollectionVO.CommodityResultCollectionVO> commodityInfo = new Dictionary<string, DirectsellTradeResultCollectionVO.CommodityResultCollectionVO>();
