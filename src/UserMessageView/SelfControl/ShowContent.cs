@@ -78,7 +78,8 @@ namespace UserMessageView.SelfControl
 
             // The font is reset on every paint, so any Font assigned from outside is replaced
             // before the text is measured.
-            this.Font = SYSCommon.Library.SysFont.GetFont(SYSCommon.Enum.EFontSize.f14, this.CreateGraphics());
+            using (Graphics fg = this.CreateGraphics())
+                this.Font = SYSCommon.Library.SysFont.GetFont(SYSCommon.Enum.EFontSize.f14, fg);
             // The width limit is the client width minus 10, so the text wraps to fit the control.
             // For a 200 pixel wide control, lines break at 190 pixels.
             SizeF size = pe.Graphics.MeasureString(this.Text, this.Font, BodyBounds.Width - 10);
@@ -129,7 +130,8 @@ namespace UserMessageView.SelfControl
         {
 
 
-            this.Font = SYSCommon.Library.SysFont.GetFont(SYSCommon.Enum.EFontSize.f14, this.CreateGraphics());
+            using (Graphics fg = this.CreateGraphics())
+                this.Font = SYSCommon.Library.SysFont.GetFont(SYSCommon.Enum.EFontSize.f14, fg);
             //绘制背景。
             g.FillRectangle(new SolidBrush(this.BackColor), BodyBounds);
 
