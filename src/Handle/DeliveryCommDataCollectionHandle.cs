@@ -42,17 +42,16 @@ namespace DirectsellTradeView.Handle
         {
             if (string.IsNullOrEmpty(userID) == true)
             {
-                // An empty or null user ID throws with an empty message, while the actual lookup
-                // below uses the current user ID.
+                // An empty or null user ID throws with an empty message.
                 throw new ArgumentNullException("");
             }
 
-            if (DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(CommonMemoryData.GetInstance().CurUserID) == false)
+            if (DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID) == false)
             {
                 return null;
             }
 
-            UserDataVO curUserData = (UserDataVO)DirectsellMemoryData.GetInstance().HtUserDataInfo[CommonMemoryData.GetInstance().CurUserID];
+            UserDataVO curUserData = (UserDataVO)DirectsellMemoryData.GetInstance().HtUserDataInfo[userID];
             object commData = null;
             if (curUserData.HtDataInfo.ContainsKey(EUserDataName.DeliveryCommData))
             {

@@ -47,16 +47,15 @@ namespace DirectsellTradeView.Handle
                 throw new ArgumentNullException("");
             }
 
-            // The userID argument is only validated; the current user's entry is the one that is
-            // read.
-            if (DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(CommonMemoryData.GetInstance().CurUserID) == false)
+            // The lookup uses the userID argument, which must not be null or empty.
+            if (DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID) == false)
             {
                 // Callers get null both when the user entry is missing and when no status is
                 // stored, and must handle both cases.
                 return null;
             }
 
-            UserDataVO curUserData = (UserDataVO)DirectsellMemoryData.GetInstance().HtUserDataInfo[CommonMemoryData.GetInstance().CurUserID];
+            UserDataVO curUserData = (UserDataVO)DirectsellMemoryData.GetInstance().HtUserDataInfo[userID];
             object commData = null;
             if (curUserData.HtDataInfo.ContainsKey(EUserDataName.DeliveryStatus))
             {

@@ -62,16 +62,15 @@ namespace DirectsellTradeView.Handle
                 throw new ArgumentNullException("");
             }
 
-            // Although the userID argument is checked, the lookup always uses the current login
-            // user, so passing another ID returns the current user's data.
-            if (DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(CommonMemoryData.GetInstance().CurUserID) == false)
+            // The lookup uses the userID argument, which must not be null or empty.
+            if (DirectsellMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID) == false)
             {
                 // Returns null when the user has no entry; the same result occurs when nothing has
                 // been stored under DirectfirmCommodity.
                 return null;
             }
 
-            UserDataVO curUserData = (UserDataVO)DirectsellMemoryData.GetInstance().HtUserDataInfo[CommonMemoryData.GetInstance().CurUserID];
+            UserDataVO curUserData = (UserDataVO)DirectsellMemoryData.GetInstance().HtUserDataInfo[userID];
             object commData = null;
             if (curUserData.HtDataInfo.ContainsKey(EUserDataName.DirectfirmCommodity))
             {
