@@ -1031,7 +1031,8 @@ namespace DirectsellTradeView.OperateDialogForm
         /// </summary>
         private void DirectsellPurchaseApply_Paint(object sender, PaintEventArgs e)
         {
-            pnlContext.CreateGraphics().DrawRectangle(new Pen(new SolidBrush(SYSCommon.Library.SysColors.ShowDialogTopColor)), new Rectangle(pnlProp.Location.X - 1, pnlProp.Location.Y - 1, pnlProp.Width + 1, pnlProp.Height + 1));
+            using (Graphics fg = pnlContext.CreateGraphics())
+                fg.DrawRectangle(new Pen(new SolidBrush(SYSCommon.Library.SysColors.ShowDialogTopColor)), new Rectangle(pnlProp.Location.X - 1, pnlProp.Location.Y - 1, pnlProp.Width + 1, pnlProp.Height + 1));
         }
 
         /// <summary>
