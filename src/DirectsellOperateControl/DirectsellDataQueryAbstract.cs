@@ -458,27 +458,28 @@ namespace DirectsellTradeView.DirectsellOperateControl
 
         protected int GetCurrentTradeMode(string commodityesID)
         {
-            int num = 0;
+            int result = 0;
             if (this.commodityInfoList.ContainsKey(commodityesID))
             {
-                string numStr = this.commodityInfoList[commodityesID].TradeMode.ToString();
-                bool flag = false;
+                string tradeMode = this.commodityInfoList[commodityesID].TradeMode.ToString();
+                bool isDirectfirmCommodity = false;
                 // The list is fetched as object and cast, so a null or empty result, or a result
-                // of another type, leaves flag false, as if the commodity were not listed.
-                object obj2 = DirectfirmCommodityCollectionHandle.GetDirectfirmCommodityCollection();
-                if (obj2 != null)
+                // of another type, leaves isDirectfirmCommodity false, as if the commodity were not
+                // listed.
+                object directfirmCommodityCollection = DirectfirmCommodityCollectionHandle.GetDirectfirmCommodityCollection();
+                if (directfirmCommodityCollection != null)
                 {
-                    List<DirectfirmCommodityResultCollectionVO> firmCommodityIds = obj2 as List<DirectfirmCommodityResultCollectionVO>;
+                    List<DirectfirmCommodityResultCollectionVO> firmCommodityIds = directfirmCommodityCollection as List<DirectfirmCommodityResultCollectionVO>;
                     if ((firmCommodityIds != null) && (firmCommodityIds.Count > 0))
                     {
                         for (int i = 0; i < firmCommodityIds.Count; i++)
                         {
                             if (firmCommodityIds[i].CommodityID == commodityesID)
                             {
-                                flag = true;
+                                isDirectfirmCommodity = true;
                                 break;
                             }
-                            flag = false;
+                            isDirectfirmCommodity = false;
                         }
                     }
                 }
@@ -486,32 +487,32 @@ namespace DirectsellTradeView.DirectsellOperateControl
                 // the direct-firm list. Mode 3 in the list, or mode 4 not in it, gives 3. The
                 // crossed cases give 4. Modes 1 and 2 become 0 for listed commodities. Any other
                 // mode, or an id not in commodityInfoList, returns 0.
-                if (((numStr == "3") && flag) || ((numStr == "4") && !flag))
+                if (((tradeMode == "3") && isDirectfirmCommodity) || ((tradeMode == "4") && !isDirectfirmCommodity))
                 {
-                    num = 3;
+                    result = 3;
                 }
-                else if (((!flag && (numStr == "3")) || ((numStr == "4") && flag)))
+                else if (((!isDirectfirmCommodity && (tradeMode == "3")) || ((tradeMode == "4") && isDirectfirmCommodity)))
                 {
-                    num = 4;
+                    result = 4;
                 }
-                else if (numStr == "1")
+                else if (tradeMode == "1")
                 {
-                    num = 1;
-                    if (flag)
+                    result = 1;
+                    if (isDirectfirmCommodity)
                     {
-                        num = 0;
+                        result = 0;
                     }
                 }
-                else if (numStr == "2")
+                else if (tradeMode == "2")
                 {
-                    num = 2;
-                    if (flag)
+                    result = 2;
+                    if (isDirectfirmCommodity)
                     {
-                        num = 0;
+                        result = 0;
                     }
                 }
             }
-            return num;
+            return result;
         }
 
         protected override void Dispose(bool disposing)

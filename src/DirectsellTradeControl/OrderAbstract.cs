@@ -462,8 +462,8 @@ namespace DirectsellTradeView.DirectsellTradeControl
 			int result = 0;
 			if (this.commodityInfoList.ContainsKey(commodityesID))
 			{
-				string text = this.commodityInfoList[commodityesID].TradeMode.ToString();
-				bool flag = false;
+				string tradeMode = this.commodityInfoList[commodityesID].TradeMode.ToString();
+				bool isDirectfirmCommodity = false;
 				object directfirmCommodityCollection = DirectfirmCommodityCollectionHandle.GetDirectfirmCommodityCollection();
 				if (directfirmCommodityCollection != null)
 				{
@@ -472,40 +472,40 @@ namespace DirectsellTradeView.DirectsellTradeControl
 					{
 						for (int i = 0; i < list.Count; i++)
 						{
-							// The loop stops at the first match, so the flag is true only when the
+							// The loop stops at the first match, so isDirectfirmCommodity is true only when the
 							// ID is present in the list.
 							if (list[i].CommodityID == commodityesID)
 							{
-								flag = true;
+								isDirectfirmCommodity = true;
 								break;
 							}
-							flag = false;
+							isDirectfirmCommodity = false;
 						}
 					}
 				}
 				// The result depends on the commodity's trade mode and on whether it appears in
 				// the direct-firm list. Being in that list swaps modes 3 and 4 and turns modes 1
 				// and 2 into 0. An unknown ID or any other mode gives 0.
-				if ((text == "3" && flag) || (text == "4" && !flag))
+				if ((tradeMode == "3" && isDirectfirmCommodity) || (tradeMode == "4" && !isDirectfirmCommodity))
 				{
 					result = 3;
 				}
-				else if ((!flag && text == "3") || (text == "4" && flag))
+				else if ((!isDirectfirmCommodity && tradeMode == "3") || (tradeMode == "4" && isDirectfirmCommodity))
 				{
 					result = 4;
 				}
-				else if (text == "1")
+				else if (tradeMode == "1")
 				{
 					result = 1;
-					if (flag)
+					if (isDirectfirmCommodity)
 					{
 						result = 0;
 					}
 				}
-				else if (text == "2")
+				else if (tradeMode == "2")
 				{
 					result = 2;
-					if (flag)
+					if (isDirectfirmCommodity)
 					{
 						result = 0;
 					}
