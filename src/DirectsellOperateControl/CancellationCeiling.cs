@@ -54,7 +54,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
         {
             CommodityResultCollectionVO commodityInfoByID = this.GetCommodityInfoByID(this.cboCommodityID.Text);
             // Text that does not parse becomes 0, which the quantity check below rejects.
-            long num = ConvertType.StrToLong(this.cboQuantity.Text.ToString(), 0L);
+            long quantity = ConvertType.StrToLong(this.cboQuantity.Text.ToString(), 0L);
             if (commodityInfoByID == null)
             {
                 this.mebsTrade.SetStateInfo("商品代码不存在", SysColors.ErrorColor);
@@ -65,7 +65,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
                 this.mebsTrade.SetStateInfo("商品名称不存在", SysColors.ErrorColor);
                 this.cboCommodityID.Focus();
             }
-            else if (num <= 0L)
+            else if (quantity <= 0L)
             {
                 this.mebsTrade.SetStateInfo("数量不符合要求", SysColors.ErrorColor);
                 this.cboQuantity.Focus();
@@ -74,7 +74,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
             {
                 GageApplyCancelRequestVO applyRequestVO = new GageApplyCancelRequestVO {
                     CommodityID = this.cboCommodityID.Text,
-                    ApplicationQty = num
+                    ApplicationQty = quantity
                 };
                 // Nothing is sent unless the user confirms with OK. Cancel leaves the form
                 // unchanged.
@@ -93,7 +93,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
 
         private bool btnOKKeyDown(Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             switch (keyData)
             {
                 case Keys.Up:
@@ -112,10 +112,10 @@ namespace DirectsellTradeView.DirectsellOperateControl
                     break;
 
                 default:
-                    flag = false;
+                    handled = false;
                     break;
             }
-            return flag;
+            return handled;
         }
 
         private void btnReset_Click(object sender, EventArgs e)
@@ -131,16 +131,16 @@ namespace DirectsellTradeView.DirectsellOperateControl
 
         private bool btnResetKeyDown(Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             if ((keyData == Keys.Left) || (keyData == Keys.Right))
             {
                 this.btnOK.Focus();
             }
             else
             {
-                flag = false;
+                handled = false;
             }
-            return flag;
+            return handled;
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
         /// </summary>
         private bool cboCommodityIDKeyDown(Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             switch (keyData)
             {
                 case Keys.Return:
@@ -161,7 +161,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
 
@@ -172,7 +172,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
 
@@ -183,15 +183,15 @@ namespace DirectsellTradeView.DirectsellOperateControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
 
                 default:
-                    flag = false;
+                    handled = false;
                     break;
             }
-            return flag;
+            return handled;
         }
 
         private void cboCommodityID_DropDown(object sender, EventArgs e)
@@ -272,7 +272,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
 
         private bool cboCommodityNameKeyDown(Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             switch (keyData)
             {
                 case Keys.Return:
@@ -282,7 +282,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
 
@@ -293,7 +293,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
 
@@ -304,15 +304,15 @@ namespace DirectsellTradeView.DirectsellOperateControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
 
                 default:
-                    flag = false;
+                    handled = false;
                     break;
             }
-            return flag;
+            return handled;
         }
 
         internal void AddCommodityData(Dictionary<string, CommodityResultCollectionVO> commodityData)
@@ -366,7 +366,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
         /// </summary>
         private bool numPriceKeyDown(Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             switch (keyData)
             {
                 case Keys.Return:
@@ -382,10 +382,10 @@ namespace DirectsellTradeView.DirectsellOperateControl
                     break;
 
                 default:
-                    flag = false;
+                    handled = false;
                     break;
             }
-            return flag;
+            return handled;
         }
 
         private void GageApplyCancelCallback(object o)
@@ -484,28 +484,28 @@ namespace DirectsellTradeView.DirectsellOperateControl
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            bool flag = false;
+            bool handled = false;
             if (this.cboCommodityID.Focused)
             {
-                flag = this.cboCommodityIDKeyDown(keyData);
+                handled = this.cboCommodityIDKeyDown(keyData);
             }
             else if (this.cboCommodityName.Focused)
             {
-                flag = this.cboCommodityNameKeyDown(keyData);
+                handled = this.cboCommodityNameKeyDown(keyData);
             }
             else if (this.cboQuantity.Focused)
             {
-                flag = this.numPriceKeyDown(keyData);
+                handled = this.numPriceKeyDown(keyData);
             }
             else if (this.btnOK.Focused)
             {
-                flag = this.btnOKKeyDown(keyData);
+                handled = this.btnOKKeyDown(keyData);
             }
             else if (this.btnReset.Focused)
             {
-                flag = this.btnResetKeyDown(keyData);
+                handled = this.btnResetKeyDown(keyData);
             }
-            return (flag || base.ProcessCmdKey(ref msg, keyData));
+            return (handled || base.ProcessCmdKey(ref msg, keyData));
         }
 
         private void InitializeComponent()

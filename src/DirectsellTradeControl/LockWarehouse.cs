@@ -117,32 +117,32 @@ namespace DirectsellTradeView.DirectsellTradeControl
         //先处理快捷键
         protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
         {
-            bool flag = false;
+            bool handled = false;
 
             if (this.cboCommodityID.Focused)
             {
-                flag = this.cboCommodityIDKeyDown(keyData);
+                handled = this.cboCommodityIDKeyDown(keyData);
             }
             else if (this.cboCommodityName.Focused)
             {
-                flag = this.cboCommodityNameKeyDown(keyData);
+                handled = this.cboCommodityNameKeyDown(keyData);
             }
             else if (this.numNum.Focused)
             {
-                flag = this.numNumKeyDown(keyData);
+                handled = this.numNumKeyDown(keyData);
             }
             else if (this.btnOK.Focused)
             {
-                flag = this.btnOKKeyDown(keyData);
+                handled = this.btnOKKeyDown(keyData);
             }
             else if (this.btnReset.Focused)
             {
-                flag = this.btnResetKeyDown(keyData);
+                handled = this.btnResetKeyDown(keyData);
             }
 
             // Returning true stops the key from reaching the focused control. Any key the
             // per-control handlers decline falls through to the normal processing.
-            return flag || base.ProcessCmdKey(ref msg, keyData);
+            return handled || base.ProcessCmdKey(ref msg, keyData);
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
         /// <returns>快捷键处理结果</returns>
         private bool cboCommodityIDKeyDown(System.Windows.Forms.Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             switch (keyData)
             {
                 case Keys.Up:
@@ -165,7 +165,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
                 case Keys.Down:
@@ -175,7 +175,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
                 case Keys.Enter:
@@ -185,14 +185,14 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
                 default:
-                    flag = false;
+                    handled = false;
                     break;
             }
-            return flag;
+            return handled;
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
         /// <returns>快捷键处理结果</returns>
         private bool cboCommodityNameKeyDown(System.Windows.Forms.Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             switch (keyData)
             {
                 case Keys.Enter:
@@ -212,7 +212,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
                 case Keys.Up:
@@ -222,7 +222,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
                 case Keys.Down:
@@ -232,14 +232,14 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     }
                     else
                     {
-                        flag = false;
+                        handled = false;
                     }
                     break;
                 default:
-                    flag = false;
+                    handled = false;
                     break;
             }
-            return flag;
+            return handled;
         }
 
         /// <summary>
@@ -249,7 +249,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
         /// <returns>快捷键处理结果</returns>
         private bool numNumKeyDown(System.Windows.Forms.Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             switch (keyData)
             {
                 case Keys.Enter:
@@ -263,10 +263,10 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     break;
 
                 default:
-                    flag = false;
+                    handled = false;
                     break;
             }
-            return flag;
+            return handled;
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
         /// <returns>快捷键处理结果</returns>
         private bool numAssignPriceKeyDown(System.Windows.Forms.Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             switch (keyData)
             {
                 case Keys.Enter:
@@ -290,10 +290,10 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     break;
 
                 default:
-                    flag = false;
+                    handled = false;
                     break;
             }
-            return flag;
+            return handled;
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
         /// <returns>快捷键处理结果</returns>
         private bool btnOKKeyDown(System.Windows.Forms.Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             switch (keyData)
             {
                 case Keys.Up:
@@ -325,10 +325,10 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     this.btnReset.Focus();
                     break;
                 default:
-                    flag = false;
+                    handled = false;
                     break;
             }
-            return flag;
+            return handled;
         }
 
         /// <summary>
@@ -338,16 +338,16 @@ namespace DirectsellTradeView.DirectsellTradeControl
         /// <returns>快捷键处理结果</returns>
         private bool btnResetKeyDown(System.Windows.Forms.Keys keyData)
         {
-            bool flag = true;
+            bool handled = true;
             if (keyData == Keys.Left || keyData == Keys.Right)
             {
                 this.btnOK.Focus();
             }
             else
             {
-                flag = false;
+                handled = false;
             }
-            return flag;
+            return handled;
         }
 
         /// <summary>
@@ -499,9 +499,9 @@ namespace DirectsellTradeView.DirectsellTradeControl
         private void btnOK_Click(object sender, EventArgs e)
         {
             CommodityResultCollectionVO resultVO = this.GetCommodityInfoByID(this.cboCommodityID.Text);
-            // Text that cannot be parsed becomes 0, which the num <= 0 check below rejects. For
-            // example, "" or "1.5" gives 0.
-            long num = ConvertType.StrToLong(this.numNum.Text.ToString(), 0);
+            // Text that cannot be parsed becomes 0, which the quantity <= 0 check below rejects.
+            // For example, "" or "1.5" gives 0.
+            long quantity = ConvertType.StrToLong(this.numNum.Text.ToString(), 0);
 
             if (resultVO == null)
             {
@@ -517,7 +517,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                 this.cboCommodityID.Focus();
                 return;
             }
-            if (num <= 0)
+            if (quantity <= 0)
             {
                 mebsTrade.SetStateInfo("数量不符合要求", SysColors.ErrorColor);
                 this.numNum.Focus();
@@ -530,7 +530,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             {
                 LockHoldRecordRequestVO requestVO = new LockHoldRecordRequestVO();
                 requestVO.CommodityID = this.cboCommodityID.Text;
-                requestVO.Quantity = num;
+                requestVO.Quantity = quantity;
 
                 this.LockUp(requestVO);   //发送请求
             }
@@ -538,7 +538,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             {
                 UnlockHoldRecordRequestVO requestVO = new UnlockHoldRecordRequestVO();
                 requestVO.CommodityID = this.cboCommodityID.Text;
-                requestVO.Quantity = num;
+                requestVO.Quantity = quantity;
                 this.ReleaseWarehouse(requestVO);
             }
         }
