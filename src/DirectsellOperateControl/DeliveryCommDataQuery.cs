@@ -181,8 +181,8 @@ namespace DirectsellTradeView.DirectsellOperateControl
                 {
                     // The row index is applied to the view itself, so it matches the clicked row
                     // even while the view is sorted or filtered.
-                    DataRow rows = (this.dgvDirectsellCommodityQuery.DataSource as DataView)[e.RowIndex].Row;
-                    if (new DirectsellTradeView.OperateDialogForm.DirectsellDelistOrder(base.mebsTrade, rows).ShowDialog() == DialogResult.OK)
+                    DataRow row = (this.dgvDirectsellCommodityQuery.DataSource as DataView)[e.RowIndex].Row;
+                    if (new DirectsellTradeView.OperateDialogForm.DirectsellDelistOrder(base.mebsTrade, row).ShowDialog() == DialogResult.OK)
                     {
                         base.mebsTrade.dataOperatorQueryWindows["DirectsellDeliveryCommDataQuery"].LastFreshTime = DateTime.MinValue;
                         base.mebsTrade.dataOperatorQueryWindows["DirectsellDeliveryCommDataQuery"].RefreshData(0.0);
@@ -192,8 +192,8 @@ namespace DirectsellTradeView.DirectsellOperateControl
                 // the order, so nothing is refreshed afterwards.
                 if (((e.ColumnIndex >= 0) && (e.RowIndex >= 0)) && (e.ColumnIndex == (this.dgvDirectsellCommodityQuery.Columns.Count - 2)))
                 {
-                    DataRow row2 = (this.dgvDirectsellCommodityQuery.DataSource as DataView)[e.RowIndex].Row;
-                    new DirectsellTradeView.OperateDialogForm.DirectsellDlvrProp(base.mebsTrade, row2).ShowDialog();
+                    DataRow row = (this.dgvDirectsellCommodityQuery.DataSource as DataView)[e.RowIndex].Row;
+                    new DirectsellTradeView.OperateDialogForm.DirectsellDlvrProp(base.mebsTrade, row).ShowDialog();
                 }
             }
             catch (Exception exception)
@@ -531,7 +531,7 @@ namespace DirectsellTradeView.DirectsellOperateControl
             }
             else if (deliveryCommDataCollection.Count == base.currentDgv.RowCount)
             {
-                bool flag = true;
+                bool sameOrders = true;
                 for (int i = 0; i < base.currentDgv.RowCount; i++)
                 {
                     // Each grid row's OrderNo must be a key in the stored collection; the first
@@ -540,11 +540,11 @@ namespace DirectsellTradeView.DirectsellOperateControl
                     long key = ConvertType.StrToLong(base.currentDgv.Rows[i].Cells["OrderNo"].Value.ToString());
                     if (!deliveryCommDataCollection.ContainsKey(key))
                     {
-                        flag = false;
+                        sameOrders = false;
                         break;
                     }
                 }
-                if (!flag)
+                if (!sameOrders)
                 {
                     base.BindingData("OrderNo");
                 }
@@ -555,10 +555,10 @@ namespace DirectsellTradeView.DirectsellOperateControl
                     // rows this way avoids a rebind of the whole grid.
                     for (int j = 0; j < base.currentDgv.RowCount; j++)
                     {
-                        long num3 = ConvertType.StrToLong(base.currentDgv.Rows[j].Cells["OrderNo"].Value.ToString());
-                        base.currentDgv.Rows[j].Cells["ShenBaoQty"].Value = deliveryCommDataCollection[num3].ShenBaoQty.ToString();
-                        base.currentDgv.Rows[j].Cells["PremValue"].Value = deliveryCommDataCollection[num3].PremValue.ToString();
-                        base.currentDgv.Rows[j].Cells["OrderTime"].Value = deliveryCommDataCollection[num3].OrderTime;
+                        long orderNo = ConvertType.StrToLong(base.currentDgv.Rows[j].Cells["OrderNo"].Value.ToString());
+                        base.currentDgv.Rows[j].Cells["ShenBaoQty"].Value = deliveryCommDataCollection[orderNo].ShenBaoQty.ToString();
+                        base.currentDgv.Rows[j].Cells["PremValue"].Value = deliveryCommDataCollection[orderNo].PremValue.ToString();
+                        base.currentDgv.Rows[j].Cells["OrderTime"].Value = deliveryCommDataCollection[orderNo].OrderTime;
                     }
                 }
             }
