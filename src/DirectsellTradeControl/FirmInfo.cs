@@ -365,21 +365,21 @@ namespace DirectsellTradeView.DirectsellTradeControl
 
             try
             {
-                int num = 0;
+                int rowCount = 0;
                 if (firmInfoItemList != null && firmInfoItemList.Count > 0)
                 {
                     // Number of grid rows is the item count divided by the pairs per row, rounded
                     // up. For example, 8 items with 3 per row give 8 / 3 = 2 remainder 2, so 3
                     // rows; the last row fills two pairs and leaves the third empty.
-                    num = firmInfoItemList.Count / firmInfoColumnCount;
+                    rowCount = firmInfoItemList.Count / firmInfoColumnCount;
 
                     if (firmInfoItemList.Count % firmInfoColumnCount != 0)
                     {
-                        ++num;
+                        ++rowCount;
                     }
                 }
 
-                for (int i = 0; i < num; ++i)
+                for (int i = 0; i < rowCount; ++i)
                 {
                     DataRow row = dataTable.NewRow();
 
