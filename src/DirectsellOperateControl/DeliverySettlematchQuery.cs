@@ -821,19 +821,19 @@ namespace DirectsellTradeView.DirectsellOperateControl
             // The fixed receipt fields come first, and the extra properties are appended after
             // them in list order.
             List<PROVO> BillList = resultVO.BillPropertyList.KeyValueVOList;
-            string temp = "";
+            string propertyText = "";
             foreach (PROVO v in BillList)
             {
                 // Each property is packed as "name,value;" and later split on ';' and then on ','.
                 // A name or value that contains either character breaks the pairing.
-                temp = temp + v.propertyName + "," + v.propertyValue + ";";
+                propertyText = propertyText + v.propertyName + "," + v.propertyValue + ";";
             }
-            string[] Array = temp.Split(';');
+            string[] properties = propertyText.Split(';');
             string rt = string.Empty;
             rt = string.Format("{0} : {1}\r\n\r\n{2} : {3}\r\n\r\n{4} : {5}\r\n\r\n{6} : {7}\r\n\r\n{8} : {9}\r\n\r\n{10} : {11}",
                      "仓单号", resultVO.billID, ResourceFields.CommodityIDLabel, resultVO.commodityID, "商品名称", resultVO.commodityName,
                      "数量", resultVO.quantity, "仓库Id", resultVO.warehouseID, "仓库名称", resultVO.warehouseName);
-            foreach (string s in Array)
+            foreach (string s in properties)
             {
                 string[] Prop = s.Split(',');
                 // This skips the empty piece after the trailing ';' and any property with an empty

@@ -348,9 +348,8 @@ namespace DirectsellTradeView.DirectsellTradeControl
 				// The next pre-set order ID is taken from the first cell of the second table plus
 				// one, and it is written back before the row is added. A counter of 7 makes this
 				// order 8, and the counter stays advanced even if the user then cancels.
-				int num = int.Parse(OrderAbstract.dsPreDelegate.Tables[1].Rows[0][0].ToString()) + 1;
-				OrderAbstract.XmlPreDelegate.UpDateXmlCounter(num);
-				string text = num.ToString();
+				int preDelegateID = int.Parse(OrderAbstract.dsPreDelegate.Tables[1].Rows[0][0].ToString()) + 1;
+				OrderAbstract.XmlPreDelegate.UpDateXmlCounter(preDelegateID);
 				string commodityID = orderCondition.CommodityID;
 				// This throws if the commodity is missing or has another status, because the
 				// lookup returns null.
@@ -367,7 +366,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
 				// column name.
 				string[] columnValue = new string[]
 				{
-					text,
+					preDelegateID.ToString(),
 					commodityID,
 					commodityName,
 					ResourceFields.BuySell[(int)buySell],

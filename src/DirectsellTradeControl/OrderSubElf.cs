@@ -971,8 +971,8 @@ namespace DirectsellTradeView.DirectsellTradeControl
         {
             if (price.Contains("."))
             {
-                string str1 = price.Split('.')[1];
-                int n = str1.Length;
+                string decimals = price.Split('.')[1];
+                int n = decimals.Length;
                 this.numPrice.DecimalPlaces = n;
             }
             else

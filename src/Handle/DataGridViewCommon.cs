@@ -559,11 +559,10 @@ namespace DirectsellTradeView.Handle
             int precision = 0;
             try
             {
-                float num = value;
                 // The digit count comes from the float's default string form, which uses the
                 // current culture's decimal separator; under a culture that uses ',' the split on
                 // '.' gives one part and the result is 0.
-                string[] strArr = num.ToString().Split('.');
+                string[] strArr = value.ToString().Split('.');
                 if (strArr == null || strArr.Length == 1)
                 {
                     precision = 0;
