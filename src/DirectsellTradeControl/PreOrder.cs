@@ -343,7 +343,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
         {
             object[] args = (object[])o;
             List<OrderResponseVO> responseVOList = args[0] as List<OrderResponseVO>;
-            List<long> orderList = (List<long>)args[1];
+            List<long> sentOrders = (List<long>)args[1];
             // A null or empty result is reported as a network timeout, not as a failure of each
             // order, and nothing is deleted.
             if (responseVOList == null || responseVOList.Count == 0)
@@ -357,10 +357,10 @@ namespace DirectsellTradeView.DirectsellTradeControl
             int successCount = 0;
             int failCount = 0;
 
-            // Responses are matched to orderList by position, so this relies on the service
+            // Responses are matched to sentOrders by position, so this relies on the service
             // returning one response per condition, in the order conditionList was built.
-            // orderList and conditionList are filled in the same loop in BtnSend_Click, so index i
-            // refers to the same saved order in both.
+            // sentOrders is the copy of orderList, which BtnSend_Click fills in the same loop as
+            // conditionList, so index i refers to the same saved order in both.
             for (int i = 0; i < responseVOList.Count; i++)
             {
                 // A null response or a RetCode of zero or below counts as a failure. The saved
@@ -368,11 +368,11 @@ namespace DirectsellTradeView.DirectsellTradeControl
                 if (responseVOList[i] != null && responseVOList[i].Result.RetCode > 0)
                 {
                     successCount++;
-                    strSucceed += orderList[i].ToString();
+                    strSucceed += sentOrders[i].ToString();
                     strSucceed += "、";
                     // Each success reloads the XML file and re-runs PreOrderQuery. With three
                     // successes, the file is read and the grid rebuilt three times.
-                    DeletPreOrder(orderList[i]); 
+                    DeletPreOrder(sentOrders[i]); 
                 }
                 else
                 {
@@ -382,7 +382,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
                     }
                     failCount++;
                     strFail += "预埋单号";
-                    strFail += orderList[i].ToString();
+                    strFail += sentOrders[i].ToString();
                     strFail += "挂单失败：" + (responseVOList[i] != null ? responseVOList[i].Result.RetMessage : string.Empty);
                 }
             }
@@ -416,7 +416,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             mebsTrade.dataOrderQueryWindows["HoldDetail"].isTryDataQuery = true;
             mebsTrade.dataOrderQueryWindows["OrderQuery"].RefreshData(Config.TabpageRefreshTime, false);
         }
-        private void DeletPreOrder(long index)
+        private void DeletPreOrder(long preDelegateID)
         {
             XmlDataSet orderQueryXml = new XmlDataSet("DirectsellModule/Config/" + CommonMemoryData.GetInstance().CurUserID + "MEBS_PreDelegate.xml");
             this.dataSet = orderQueryXml.GetDataSetByXml();
@@ -426,7 +426,7 @@ namespace DirectsellTradeView.DirectsellTradeControl
             {
                 // Rows are matched by PreDelegateID compared as text, using the order of the
                 // table's default view.
-                if (this.dataSet.Tables[0].DefaultView[i].Row["PreDelegateID"].ToString() == index.ToString())
+                if (this.dataSet.Tables[0].DefaultView[i].Row["PreDelegateID"].ToString() == preDelegateID.ToString())
                 {
                     orderQueryXml.DeleteXmlRowByIndex(i);
                 }
