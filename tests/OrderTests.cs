@@ -205,9 +205,13 @@ namespace DirectsellTradeView.Tests
             ClickOrder();
             Assert.True(AppFixture.WaitUntil(() => Info() == "价格不符合要求"), State());
 
+            app.Invoke(() => AppFixture.Field<Label>(Panel, "lbMaxNum").Text = "");
             Fill("A001", false, 100m, 0m);
             ClickOrder();
             Assert.True(AppFixture.WaitUntil(() => Info() == "数量不符合要求"), State());
+            // The refusal puts the focus in the quantity box, which asks for the reference quantity;
+            // its answer moves the focus again, so it is awaited here.
+            Assert.True(AppFixture.WaitUntil(() => app.Invoke(() => AppFixture.Field<Label>(Panel, "lbMaxNum").Text).StartsWith("参考数量：")));
 
             Assert.False(app.Invoke(() => Application.OpenForms.OfType<OrderMessageFrm>().Any()));
             Assert.Equal(before, ServerOrders.Count);
