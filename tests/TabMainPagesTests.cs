@@ -190,6 +190,18 @@ namespace DirectsellTradeView.Tests
         }
 
         [Fact]
+        public void OrderQueryKeepsItsRowsWhenAReportedOrderHasAStateItHasNoTextFor()
+        {
+            DataGridView dgv = Orders();
+            DataQueryAbstract page = Page("OrderQuery");
+            object before = app.Invoke(() => dgv.DataSource);
+            // OrderStates holds the texts of states 1 to 5; the table for this list is not built.
+            List<OrderResultCollectionVO> orders = new List<OrderResultCollectionVO> { new OrderResultCollectionVO { OrderNo = 1, CommodityID = "A001", BuySell = 1, OrderTransfer = 1, OrderType = 1, Status = 6 } };
+            app.Invoke(() => page.FillData(orders));
+            Assert.Same(before, app.Invoke(() => dgv.DataSource));
+        }
+
+        [Fact]
         public void MovingOffTheTotalsRowKeepsOneGridRowPerViewRow()
         {
             app.Place(AppFixture.UserID, "A001", 1, 91, 1);

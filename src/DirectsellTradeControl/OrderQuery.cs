@@ -208,10 +208,10 @@ namespace DirectsellTradeView.DirectsellTradeControl
                 strFilter += " and Status ='" + this.cboState.Text.Replace("'", "''") + "' ";
             }
             DataTable dt = GetOrderDataSet(OrderInfoList, dicColumnInfo);
-            this.dataSet = new DataSet();
-            dataSet.Tables.Add(dt);
             if (dt != null)
             {
+                this.dataSet = new DataSet();
+                dataSet.Tables.Add(dt);
                 // Newest orders come first because rows are sorted by OrderNo descending. The
                 // totals row is added after the filter, so it sums only the orders the user can
                 // see.
